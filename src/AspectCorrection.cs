@@ -1,0 +1,35 @@
+using System;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class AspectCorrection : UnityEngine.MonoBehaviour
+{
+	public AspectCorrection()
+	{
+	}
+
+	/// <summary>
+	/// The scale is set once here. Call RefreshAspect again if the camera aspect changes later.
+	/// </summary>
+	public void Awake()
+	{
+		RefreshAspect();
+	}
+
+	public void RefreshAspect()
+	{
+		float num = 1 / UnityEngine.Camera.main.aspect;
+		UnityEngine.Vector3 localScale = transform.localScale;
+		float num2;
+		// x scale = y scale / aspect * texture width / texture height, so the sprite keeps its
+		// pixel ratio. With y 1, aspect 2 and a 200x100 texture, x is 1.
+		localScale.x = num2 = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Division", RuntimeServices.InvokeBinaryOperator("op_Multiply", transform.localScale.y * num, RuntimeServices.GetProperty(RuntimeServices.GetProperty(guiElement, "texture"), "width")), RuntimeServices.GetProperty(RuntimeServices.GetProperty(guiElement, "texture"), "height")));
+		UnityEngine.Vector3 vector;
+		transform.localScale = vector = localScale;
+		transform.position = transform.localPosition;
+	}
+
+	public void Main()
+	{
+	}
+}

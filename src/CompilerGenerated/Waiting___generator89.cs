@@ -1,0 +1,22 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+
+namespace CompilerGenerated
+{
+	[Serializable, EnumeratorItemType(typeof(WaitForSeconds))]
+	public sealed class Waiting___generator89 : AbstractGenerator
+	{
+		/// <summary>
+		/// Holds no state. Each enumeration starts a new run.
+		/// </summary>
+		public Waiting___generator89()
+		{
+		}
+
+		public override System.Collections.IEnumerator GetEnumerator()
+		{
+			return new Waiting___generator89_Enumerator();
+		}
+	}
+}

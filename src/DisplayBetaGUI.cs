@@ -1,0 +1,23 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class DisplayBetaGUI : MonoBehaviour
+{
+	public virtual void Awake()
+	{
+		// The overlay is visible only in demo builds.
+		if (GameManager.DEMO)
+		{
+			((Behaviour)((Component)this).guiTexture).enabled = true;
+		}
+		else
+		{
+			((Behaviour)((Component)this).guiTexture).enabled = false;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

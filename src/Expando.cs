@@ -1,0 +1,51 @@
+using System;
+
+[Serializable]
+public class Expando : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.Transform debris;
+
+	public float explosionRadius = 8;
+
+	public float expansionSpeed = 0.1f;
+
+	public float fadeRate = 10;
+
+	public float fadeStartSize = 5;
+
+	/// <summary>
+	/// These repeat the field initializers. For a serialized component, values saved in the scene
+	/// or prefab replace them after construction.
+	/// </summary>
+	public Expando()
+	{
+		explosionRadius = 8f;
+		expansionSpeed = 0.1f;
+		fadeRate = 10f;
+		fadeStartSize = 5f;
+	}
+
+	/// <summary>
+	/// Each call returns a new generator holding this component. No step runs until it is
+	/// enumerated.
+	/// </summary>
+	public CompilerGenerated.Grow___generator108 Grow()
+	{
+		return new CompilerGenerated.Grow___generator108(this);
+	}
+
+	public CompilerGenerated.FadeOut___generator109 FadeOut()
+	{
+		return new CompilerGenerated.FadeOut___generator109(this);
+	}
+
+	public CompilerGenerated.Fade___generator110 Fade()
+	{
+		return new CompilerGenerated.Fade___generator110(this);
+	}
+
+	public CompilerGenerated.Main___generator111 Main()
+	{
+		return new CompilerGenerated.Main___generator111(this);
+	}
+}

@@ -1,0 +1,17 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class MouseClickHide : MonoBehaviour
+{
+	public virtual void OnMouseDown()
+	{
+		// Clicking the element hides it, for example a dialog.
+		RuntimeServices.SetProperty(((GUIElement)((Component)this).guiElement), "enabled", false);
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,17 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class StartSound : MonoBehaviour
+{
+	/// <summary>
+	/// Plays whatever clip is on this object's AudioSource; called by message.
+	/// </summary>
+	public void PlayNow()
+	{
+		((Component) this).audio.Play();
+	}
+	public void Main()
+	{
+	}
+}
