@@ -50,6 +50,8 @@ public class BackButton : MonoBehaviour
 	public virtual void SendScore()
 	{
 		PlayerPrefs.SetString("Player's Name", PlayersName.text);
+		// Posted from GameManager, which outlives the scene change.
+		GameManager.instance.StartCoroutine(GameManager.instance.PostScore(GameManager.scoreFinalScore, GameManager.scoreTurretsDestroyed, GameManager.scoreTimeLasted, PlayersName.text).GetEnumerator());
 	}
 
 	public virtual void Main()

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using UnityEngine;
 
-[Serializable()]
 public partial class Expando : MonoBehaviour
 {
     public IEnumerator FadeOut()

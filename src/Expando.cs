@@ -1,7 +1,7 @@
 using System;
 
 [Serializable]
-public class Expando : UnityEngine.MonoBehaviour
+public partial class Expando : UnityEngine.MonoBehaviour
 {
 	public UnityEngine.Transform debris;
 
@@ -32,20 +32,5 @@ public class Expando : UnityEngine.MonoBehaviour
 	public CompilerGenerated.Grow___generator108 Grow()
 	{
 		return new CompilerGenerated.Grow___generator108(this);
-	}
-
-	public CompilerGenerated.FadeOut___generator109 FadeOut()
-	{
-		return new CompilerGenerated.FadeOut___generator109(this);
-	}
-
-	public CompilerGenerated.Fade___generator110 Fade()
-	{
-		return new CompilerGenerated.Fade___generator110(this);
-	}
-
-	public CompilerGenerated.Main___generator111 Main()
-	{
-		return new CompilerGenerated.Main___generator111(this);
 	}
 }

@@ -106,6 +106,7 @@ public class FireProjectileNudge : MonoBehaviour
         instantiatedProjectile.velocity = shootDirection * muzzleVelocity;
         playerFired = true;
         GameManager.playerProjectileInFlight = true;
+        GameManager.haveHit = 0;
         // After one second firing is allowed again even if the shell is still flying, and the
         // in-flight flag clears with it.
         yield return new WaitForSeconds(1f);

@@ -7,6 +7,8 @@ using UnityEngine;
 public class GameManager : UnityEngine.MonoBehaviour {
 
 	public static bool hsset = false;
+
+	public static UnityEngine.AudioClip nukeFireSound;
 	
 	public static bool playerProjectileInFlight = false;
 	

@@ -28,6 +28,8 @@ public class GameState : MonoBehaviour
 
 	public static float zWind;
 
+	public static float airTimeMultiplier;
+
 	public virtual void Awake()
 	{
 		// Range(1, 10) excludes the upper bound, so each roll is 1 to 9; 1-5 is five outcomes and
@@ -73,6 +75,8 @@ public class GameState : MonoBehaviour
 		}
 		// Kills HUD reads as "score|enemies", for example "0|5" at the start of a level.
 		this.HUDkills.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(GameManager.playerScore, "|"), GameManager.sel_enemies);
+		// Every turret but the last one standing counts down, the player's included.
+		this.HowManyTurrets(GameManager.sel_enemies);
 		string text = GameManager.gameDifficulty;
 		// Unknown difficulty strings leave the HUD texture as set in the scene.
 		if (text == "advance")
@@ -93,6 +97,7 @@ public class GameState : MonoBehaviour
 	{
 		GameManager.instance.StopMenuAudio();
 		GameManager.instance.PlayGameAudio();
+		GameManager.instance.StartGame();
 	}
 
 	public virtual void Update()

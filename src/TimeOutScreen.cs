@@ -21,7 +21,7 @@ public class TimeOutScreen : MonoBehaviour
     {
         // This starts a fresh coroutine every frame, so instances pile up while the screen stays
         // open.
-        StartCoroutine_Auto(Waiting());
+        StartCoroutine_Auto(Waiting().GetEnumerator());
     }
     
     public CompilerGenerated.Waiting___generator106 Waiting()

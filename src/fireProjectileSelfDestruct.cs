@@ -91,6 +91,7 @@ public class FireProjectileSelfDestruct : MonoBehaviour
 	{
 		playerFired = true;
 		GameManager.playerProjectileInFlight = true;
+		GameManager.haveHit = 0;
 		if (GameState.airTimeMultiplier > 0)
 		{
 			// Both flags are already set, so pressing Fire again during this delay does nothing.

@@ -1,0 +1,32 @@
+using UnityEngine;
+using System;
+using Boo.Lang;
+
+namespace CompilerGenerated
+{
+	[Serializable]
+	internal class Waiting___generator106_Enumerator : AbstractGeneratorEnumerator, System.Collections.IEnumerator
+	{
+		public Waiting___generator106_Enumerator()
+		{
+		}
+
+		public override bool MoveNext()
+		{
+			bool result = default(bool);
+			switch (_state)
+			{
+			case 1:
+				Application.LoadLevel("GameScore");
+				Yield(2, null);
+				break;
+			case 2:
+				break;
+			default:
+				result = Yield(1, new WaitForSeconds(5f));
+				break;
+			}
+			return result;
+		}
+	}
+}
