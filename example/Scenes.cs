@@ -238,6 +238,18 @@ public static class Scenes
 		smoke.AddComponent<ObjGrowUp>();
 		smoke.AddComponent<ObjFadeAndDestroy>().waitTime = 4;
 
+		GameObject bomb = Shell("bomb");
+		var bombBlast = bomb.AddComponent<CPUExplode>();
+		(bombBlast.explosionPlayerPrefab, bombBlast.explosionEnemyPrefab, bombBlast.explosionLandSeaPrefab) = (playerExplosion, enemyExplosion, explosion);
+		GameObject bomber = GameObject.Prefab("bomber");
+		bomber.AddComponent<Bombardier>().bomb = bomb.rigidbody;
+		GameObject body = Make("bomber", bomber.transform);
+		body.AddComponent<Renderer>();
+		Box(body, 3, 1, 3);
+		body.AddComponent<destroyBomber>().explosionPrefab = enemyExplosion;
+		Bombardier.bomberPrefab = bomber.transform;
+		Object.Instantiate(bomber, new Vector3(0, 15, -60), Quaternion.identity);
+
 		GameObject player = Make("Player", null, 0, 0.5f, 0);
 		Box(player, 2, 1, 2);
 		var turretLogic = player.AddComponent<TurretGameLogic>();

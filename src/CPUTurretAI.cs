@@ -83,11 +83,19 @@ public class CPUTurretAI : MonoBehaviour
     }
 
     /// <summary>
-    /// This turret's shell has landed: a direct hit on the player, another turret or a shell, or
-    /// else the ground with splash on the first turret in the blast radius, as the player's shells
-    /// do (TurretGameLogic.ExplosionPointPlayer and BlastRadiusHit).
+    /// This turret's shell has landed.
     /// </summary>
     public void ExplosionPoint(Collision collision)
+    {
+        DealHit(collision, shotDamage, radiusDamage, projectileBlastRadius);
+    }
+
+    /// <summary>
+    /// A computer shell's (or bomb's) hit: a direct hit on the player, a turret or a shell, or else
+    /// the ground with splash on the first turret in the blast radius, as the player's shells do
+    /// (TurretGameLogic.ExplosionPointPlayer and BlastRadiusHit).
+    /// </summary>
+    public static void DealHit(Collision collision, int shotDamage, int radiusDamage, float blastRadius)
     {
         Transform struck = collision.collider.transform.root;
         UnityScript.Lang.Array hit = new UnityScript.Lang.Array();
@@ -106,7 +114,7 @@ public class CPUTurretAI : MonoBehaviour
             if (collision.collider.GetComponent(typeof(TerrainGameLogic))) {
                 collision.collider.SendMessage("ApplyDamage");
             }
-            foreach (Collider near in Physics.OverlapSphere(collision.contacts[0].point, projectileBlastRadius)) {
+            foreach (Collider near in Physics.OverlapSphere(collision.contacts[0].point, blastRadius)) {
                 if (near.gameObject.name == "Player") {
                     hit[0] = 0;
                     near.SendMessage("ApplyDamageToPlayer", hit);

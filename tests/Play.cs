@@ -11,13 +11,19 @@ using Xunit;
 /// </summary>
 static class Play
 {
+	// The game's static state as it was before any test ran.
+	static readonly (System.Reflection.FieldInfo field, object value)[] initial = new[] { typeof(GameManager), typeof(GameState), typeof(AudioPlayerSetup), typeof(FadeOutAudio), typeof(Bombardier) }
+		.SelectMany(type => type.GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+		.Select(field => (field, field.GetValue(null))).ToArray();
+
 	public static void Start()
 	{
 		EngineHost.Reset();
 		EngineHost.output = null;
-		foreach (System.Type type in new[] { typeof(GameManager), typeof(GameState), typeof(AudioPlayerSetup), typeof(FadeOutAudio) })
+		UnityEngine.Random.seed = 7;
+		foreach ((System.Reflection.FieldInfo field, object value) in initial)
 		{
-			type.TypeInitializer?.Invoke(null, null);
+			field.SetValue(null, value);
 		}
 		Scenes.Register();
 		EngineHost.LoadLevel("GameStart");
@@ -57,6 +63,12 @@ static class Play
 		dropped.velocity = new Vector3(0, -20, 0);
 		return dropped.gameObject;
 	}
+
+	public static Rigidbody PlayerShell => Script<FireProjectile>("Player/playerTurret/playerBarrel/shootFrom").projectile;
+
+	public static Rigidbody CpuShell => Script<CPUFireProjectile>("cpuTurret1/turret/barrel").projectile;
+
+	public static int Armour(string turret) => Script<CPUTowerGameLogic>(turret).ReturnDamageAmount();
 
 	public static int Frame(string path) => ((Texture2D)Find(path).guiTexture.texture).frame;
 
