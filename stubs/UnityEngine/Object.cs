@@ -137,6 +137,10 @@ namespace UnityEngine
 		/// <summary>By name, by path through children ("GUI/velocity"), or at the root only ("/feedbackText").</summary>
 		public static GameObject Find(string path)
 		{
+			if (path == null)
+			{
+				return null;
+			}
 			string[] parts = path.TrimStart('/').Split('/');
 			return EngineHost.LiveObjects().FirstOrDefault(go => go.MatchesPath(parts, path.StartsWith("/")));
 		}
