@@ -83,7 +83,7 @@ public static class Program
 			if (go.guiTexture)
 			{
 				Texture texture = go.guiTexture.texture;
-				line += $" texture {texture?.name}" + (texture is Texture2D t2 && t2.frame != 0 ? $" frame {t2.frame}" : "") + $" alpha {go.guiTexture.color.a:F2}" + (go.guiTexture.enabled ? "" : " (hidden)");
+				line += $" texture {texture?.name}" + (texture is Texture2D t2 ? $" frame {t2.frame}" : "") + $" alpha {go.guiTexture.color.a:F2}" + (go.guiTexture.enabled ? "" : " (hidden)");
 			}
 			if (go.camera)
 			{

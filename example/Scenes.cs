@@ -215,7 +215,7 @@ public static class Scenes
 		GameObject terrain = Make("GameTerrain", null, 0, -0.5f, 0);
 		Box(terrain, 400, 1, 400);
 		terrain.AddComponent<TerrainGameLogic>();
-		Box(Make("GameTerrain", null, 0, 4, 20), 12, 8, 2);
+		Box(Make("GameTerrain", null, 0, 2.75f, 20), 12, 5.5f, 2);
 		if (level == "MoonLevel")
 		{
 			Make("Asteroid", null, 0, 30, 60).AddComponent<AsteroidRotate>();
