@@ -272,7 +272,7 @@ public static class Scenes
 		shootFrom.AddComponent<FireProjectile>().projectile = playerShell.rigidbody;
 
 		float[][] places = { new[] { 0f, 40f }, new[] { -25f, 34f }, new[] { 25f, 34f } };
-		for (int i = 1; i <= Mathf.Clamp(GameManager.sel_enemies, 1, 3); i++)
+		for (int i = 1; i <= GameManager.sel_enemies; i++)
 		{
 			GameObject enemy = Make("cpuTurret" + i, null, places[i - 1][0], 0.5f, places[i - 1][1]);
 			enemy.transform.rotation = Quaternion.LookRotation(player.transform.position - enemy.transform.position);

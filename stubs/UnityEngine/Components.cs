@@ -21,8 +21,6 @@ namespace UnityEngine
 
 		public Vector3 size = Vector3.one;
 
-		public bool enabled = true;
-
 		internal Vector3 worldCenter => transform.position + center;
 
 		internal Vector3 halfExtents
@@ -117,8 +115,6 @@ namespace UnityEngine
 	{
 		Material own;
 
-		public bool enabled = true;
-
 		public Material sharedMaterial = new Material();
 
 		/// <summary>The renderer's own copy of its material, made on first use.</summary>
@@ -169,8 +165,6 @@ namespace UnityEngine
 		public int frame { get; set; }
 
 		public void SetPixel(int x, int y, Color color) => pixels[y * width + x] = color;
-
-		public Color GetPixel(int x, int y) => pixels[y * width + x];
 
 		public void Apply()
 		{

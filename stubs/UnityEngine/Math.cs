@@ -130,8 +130,6 @@ namespace UnityEngine
 			t = Mathf.Clamp01(t);
 			return new Color(a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t);
 		}
-
-		public override string ToString() => $"RGBA({r:F3}, {g:F3}, {b:F3}, {a:F3})";
 	}
 
 	[Serializable]
@@ -140,8 +138,6 @@ namespace UnityEngine
 		public float x, y, width, height;
 
 		public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
-
-		public override string ToString() => $"(x:{x:F3}, y:{y:F3}, width:{width:F3}, height:{height:F3})";
 	}
 
 	public static class Mathf
@@ -157,7 +153,6 @@ namespace UnityEngine
 		public static float Max(float a, float b) => Math.Max(a, b);
 		public static float Sin(float f) => (float)Math.Sin(f);
 		public static float Sqrt(float f) => (float)Math.Sqrt(f);
-		public static float Clamp(float value, float min, float max) => Math.Clamp(value, min, max);
 		public static float Clamp01(float value) => Math.Clamp(value, 0, 1);
 		public static float Lerp(float a, float b, float t) => a + (b - a) * Clamp01(t);
 	}

@@ -22,10 +22,6 @@ namespace UnityEngine
 
 		public static bool operator !=(Object a, Object b) => !(a == b);
 
-		public override bool Equals(object other) => other is Object o ? this == o : other == null && !this;
-
-		public override int GetHashCode() => base.GetHashCode();
-
 		/// <summary>Takes effect at the end of the frame.</summary>
 		public static void Destroy(Object obj)
 		{

@@ -19,19 +19,11 @@ namespace UnityEngine
 		public Collider collider { get; internal set; }
 
 		public ContactPoint[] contacts { get; internal set; }
-
-		public Transform transform => collider.transform;
-
-		public GameObject gameObject => collider.gameObject;
 	}
 
 	public struct RaycastHit
 	{
 		public Collider collider;
-
-		public Vector3 point;
-
-		public float distance;
 
 		public Transform transform => collider.transform;
 	}
@@ -50,7 +42,7 @@ namespace UnityEngine
 			ignored.Add((b, a));
 		}
 
-		static IEnumerable<Collider> Colliders() => EngineHost.LiveObjects().Select(go => go.collider).Where(c => c && c.enabled);
+		static IEnumerable<Collider> Colliders() => EngineHost.LiveObjects().Select(go => go.collider).Where(c => c);
 
 		/// <summary>Each body falls and moves; the first box its swept box meets stops it, and a new contact is reported to both.</summary>
 		internal static void Step(float dt)
@@ -65,7 +57,7 @@ namespace UnityEngine
 				}
 				Vector3 move = body.velocity * dt;
 				Collider own = body.collider;
-				if (!own || !own.enabled)
+				if (!own)
 				{
 					body.transform.position += move;
 					continue;
@@ -162,7 +154,7 @@ namespace UnityEngine
 				if (!inside && Sweep(origin, move, c.worldCenter, c.halfExtents, out float t, out _) && t < best)
 				{
 					best = t;
-					hitInfo = new RaycastHit { collider = c, point = origin + move * t, distance = distance * t };
+					hitInfo = new RaycastHit { collider = c };
 				}
 			}
 			return hitInfo.collider != null;

@@ -28,7 +28,6 @@ namespace UnityEngine
 
 		public WWW(string url, WWWForm form)
 		{
-			this.url = url;
 			if (string.IsNullOrEmpty(baseUrl))
 			{
 				error = "WWW_BASE_URL is not set";
@@ -51,8 +50,6 @@ namespace UnityEngine
 				error = e.Message;
 			}
 		}
-
-		public string url { get; }
 
 		public bool isDone => true;
 
