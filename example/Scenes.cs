@@ -138,13 +138,14 @@ public static class Scenes
 		int n = 0;
 		foreach (System.Reflection.FieldInfo field in typeof(StartButton).GetFields())
 		{
-			if (field.Name.StartsWith("GUIElement") && field.Name != "GUIElement")
+			if (field.Name.StartsWith("GUIElement"))
 			{
-				field.SetValue(start, n < hidden.Length ? GameObject.Find(hidden[n]) : Make("MenuDecor" + n).gameObject);
-				if (n >= hidden.Length)
+				GameObject element = n < hidden.Length ? GameObject.Find(hidden[n]) : Make("MenuDecor" + n);
+				if (!element.guiElement)
 				{
-					Picture((GameObject)field.GetValue(start), "decor");
+					Picture(element, "decor");
 				}
+				field.SetValue(start, element);
 				n++;
 			}
 		}
