@@ -110,7 +110,7 @@ public static class Scenes
 		background.AddComponent<AspectCorrection>();
 		background.AddComponent<SetCursor>();
 		GameObject title = Make("Title");
-		Text(title, "TURRET DUEL");
+		Text(title, "ARTILLERY");
 		Fonts(title.AddComponent<SetFontSize>());
 		title.AddComponent<SetTextColour>().Colour = new Color(1, 0.8f, 0);
 		GameObject press = Make("PressStart");

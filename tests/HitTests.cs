@@ -27,6 +27,28 @@ public class HitTests
 	}
 
 	[Fact]
+	public void ExpertHitsScoreMoreAddTimeOnlyOnceItRanDownAndHurtInFull()
+	{
+		Play.Level(2);
+		GameManager.gameDifficulty = "expert";
+		float full = (float)GameManager.timeLeft;
+		Play.Drop(Play.PlayerShell, Play.Find("cpuTurret1").transform.position);
+		Play.Frames(10);
+		Assert.Equal((66, 750), (Play.Armour("cpuTurret1"), GameManager.gameScore));
+		Assert.Equal(full - 0.2f, (float)GameManager.timeLeft, 1);
+		GameManager.timeLeft = (float)GameManager.origTime - 40;
+		GameManager.haveHit = 0;
+		Play.Drop(Play.PlayerShell, Play.Find("cpuTurret1").transform.position);
+		Play.Frames(10);
+		Assert.Equal((32, 1500), (Play.Armour("cpuTurret1"), GameManager.gameScore));
+		Assert.Equal((float)GameManager.origTime - 10 - 0.2f, (float)GameManager.timeLeft, 1);
+		Play.Drop(Play.CpuShell, Play.Find("Player").transform.position).SendMessage("StoreParentName", "cpuTurret1");
+		Play.Frames(10);
+		Assert.Equal((66, 1400), (Play.Script<TurretGameLogic>("Player").howMuchArmour, GameManager.gameScore));
+		Play.NoErrors();
+	}
+
+	[Fact]
 	public void SplashAndBunkersGiveTheirBonuses()
 	{
 		Play.Level(1);
