@@ -49,6 +49,7 @@ namespace UnityEngine
 		{
 			var now = new HashSet<(Collider, Collider)>();
 			var events = new List<(GameObject, Collision)>();
+			List<Collider> colliders = Colliders().ToList();
 			foreach (Rigidbody body in EngineHost.LiveObjects().Select(go => go.rigidbody).Where(b => b).ToList())
 			{
 				if (body.useGravity)
@@ -66,7 +67,7 @@ namespace UnityEngine
 				Collider hit = null;
 				float first = float.MaxValue;
 				Vector3 normal = Vector3.up;
-				foreach (Collider other in Colliders())
+				foreach (Collider other in colliders)
 				{
 					if (other.gameObject != own.gameObject && !ignored.Contains((own, other))
 						&& Sweep(start, move, other.worldCenter, other.halfExtents + half, out float t, out Vector3 n) && t < first)
