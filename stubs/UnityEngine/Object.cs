@@ -5,7 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using Boo.Lang;
 
 namespace UnityEngine
 {
@@ -42,7 +41,7 @@ namespace UnityEngine
 
 		public static Object[] FindObjectsOfType(Type type) => EngineHost.LiveObjects().SelectMany(go => go.GetComponents(type)).ToArray();
 
-		public static Object FindObjectOfType(Type type) => EngineHost.LiveObjects().SelectMany(go => go.components).FirstOrDefault(c => type.IsInstanceOfType(c) && c);
+		public static Object FindObjectOfType(Type type) => FindObjectsOfType(type).FirstOrDefault();
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
