@@ -7,7 +7,7 @@
 //   axis NAME VALUE     set an axis (Heading: -1 to 1)
 //   click PATH          press and release the mouse on an object (OnMouseDown, OnMouseUp)
 //   enter PATH / leave  move the mouse onto an object, or off the one it is on
-//   type PATH TEXT      make TEXT the text of a GUIText (the name field)
+//   type TEXT           type TEXT in the next frame (\b stands for a backspace)
 //   show [PATH]         each object's path with its text, texture and frame, enabled state and armour
 //   quit                stop
 // Lines starting with # are comments.
@@ -51,7 +51,7 @@ public static class Program
 				case "click": EngineHost.Click(Find(argument)); break;
 				case "enter": EngineHost.MouseEnter(Find(argument)); break;
 				case "leave": EngineHost.MouseLeave(); break;
-				case "type": Find(words[1]).guiText.text = words.Length > 2 ? words[2] : ""; break;
+				case "type": EngineHost.Type(argument.Replace("\\b", "\b")); break;
 				case "show": Show(argument); break;
 				case "quit": return 0;
 				default: Console.WriteLine($"unknown command: {words[0]}"); break;

@@ -27,6 +27,8 @@ public class BackButton : MonoBehaviour
 			// load starts so the same result is not entered twice.
 			if (GameManager.gameScore > 0)
 			{
+				// Posted from GameManager, which outlives the scene change.
+				GameManager.instance.StartCoroutine(GameManager.instance.PostScore(GameManager.scoreFinalScore, GameManager.scoreTurretsDestroyed, GameManager.scoreTimeLasted, PlayersName.text).GetEnumerator());
 				LevelLoadFade.FadeAndLoadLevel("HighScores", Color.black, 0.5f);
 				GameManager.gameScore = 0;
 			}
@@ -50,8 +52,6 @@ public class BackButton : MonoBehaviour
 	public virtual void SendScore()
 	{
 		PlayerPrefs.SetString("Player's Name", PlayersName.text);
-		// Posted from GameManager, which outlives the scene change.
-		GameManager.instance.StartCoroutine(GameManager.instance.PostScore(GameManager.scoreFinalScore, GameManager.scoreTurretsDestroyed, GameManager.scoreTimeLasted, PlayersName.text).GetEnumerator());
 	}
 
 	public virtual void Main()

@@ -14,6 +14,7 @@ public class ExitGameBackToStartScreen : UnityEngine.MonoBehaviour {
 			// Only the counter and the scene switch differ from leaving normally; game music stops
 			// first so only the menu track plays.
 			GameManager.howManyEscapes+=1;
+			Time.timeScale = 1f;
 			GameManager.instance.StopResetTimer();
 			GameManager.instance.StopGameAudio();
 			GameManager.instance.PlayMenuAudio();

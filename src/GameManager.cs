@@ -232,6 +232,7 @@ public class GameManager : UnityEngine.MonoBehaviour {
 		if ( gameOver )
 		{
 			CalculateGameScore();
+			StopResetTimer();
 			gameOver = false;
 		}
 		
@@ -596,6 +597,7 @@ public class GameManager : UnityEngine.MonoBehaviour {
 	public virtual void DoneWithNuke()
 	{
 		nukeEnabled = false;
+		SetBonusIcon("nuke", "off");
 	}
 	
 	public virtual void GrabBonusIconsGOs()

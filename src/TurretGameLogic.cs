@@ -256,6 +256,7 @@ public class TurretGameLogic : MonoBehaviour
                 GameManager.instance.DisplayScore();
             }
             GameManager.playWhichTurretSound = "armourRestored";
+            GameManager.instance.SetBonusIcon("health", "on");
         }
         else if ((collision.collider.name.IndexOf("nukeBunker") > -1)) {
             // Top up time
@@ -279,6 +280,7 @@ public class TurretGameLogic : MonoBehaviour
                 GameManager.instance.DisplayScore();
             }
             GameManager.playWhichTurretSound = "nukeEnabled";
+            GameManager.instance.SetBonusIcon("nuke", "on");
         }
         else if ((collision.collider.name.IndexOf("bonusBunker") > -1) || (collision.collider.name.IndexOf("dish") > -1)) {
             GameManager.timeLeft = RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 40);

@@ -17,6 +17,23 @@ public class TypingInName : MonoBehaviour
 		}
 	}
 
+	public virtual void Update()
+	{
+		// The keys typed this frame: a backspace takes off the last character, a printable one is added.
+		GUIText field = ((MonoBehaviour)this).guiText;
+		foreach (char c in Input.inputString)
+		{
+			if (c == '\b')
+			{
+				field.text = field.text.Substring(0, Math.Max(field.text.Length - 1, 0));
+			}
+			else if (!char.IsControl(c))
+			{
+				field.text += c;
+			}
+		}
+	}
+
 	public virtual void Main()
 	{
 	}

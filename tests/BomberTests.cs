@@ -26,7 +26,8 @@ public class BomberTests
 		Play.Seconds(12);
 		Assert.False(bomber);
 		Play.Seconds(5.1f);
-		Assert.True(Play.Find("bomber(Clone)"));
+		Vector3 start = Play.Find("bomber(Clone)").transform.position;
+		Assert.Equal((-60f, 15f), (start.x, start.y));
 		Play.NoErrors();
 	}
 

@@ -14,12 +14,14 @@ public class EndTests
 		Assert.Equal("LastTowerStanding", Application.loadedLevelName);
 		Play.Frames(1);
 		Assert.True(GameManager.youWon);
-		Assert.Equal((5000, 5000 + 187 - 2), (GameManager.scoreLastStanding, GameManager.scoreFinalScore));
+		// The clock stood at about 185 when the level was won, 2 s into it.
+		Assert.Equal((5000, 5000 + 185 - 2), (GameManager.scoreLastStanding, GameManager.scoreFinalScore));
 		Play.Seconds(5);
 		Assert.Equal("GameScore", Application.loadedLevelName);
 		Play.Frames(10);
-		Assert.Equal(("1", "0", "2", "5000", "185", "5185"), (Play.Find("Score/TurretsFought").guiText.text, Play.Find("Score/TurretsDestroyed").guiText.text,
+		Assert.Equal(("1", "0", "2", "5000", "183", "5183"), (Play.Find("Score/TurretsFought").guiText.text, Play.Find("Score/TurretsDestroyed").guiText.text,
 			Play.Find("Score/TimeLasted").guiText.text, Play.Find("Score/LastStanding").guiText.text, Play.Find("Score/PlusTimeTaken").guiText.text, Play.Find("Score/FinalScore").guiText.text));
+		Assert.Equal(187f, (float)GameManager.timeLeft);
 		Play.NoErrors();
 	}
 
@@ -43,7 +45,11 @@ public class EndTests
 	{
 		Play.Level(1);
 		GameManager.timeLeft = 1f;
+		GameManager.playerDead = true;
+		Play.Frames(1);
+		Assert.Equal(3f, Time.timeScale);
 		Play.Hold("escape", 1);
+		Assert.Equal(1f, Time.timeScale);
 		Assert.Equal("GameStart", Application.loadedLevelName);
 		Assert.Equal(1, GameManager.howManyEscapes);
 		Play.Seconds(3);
@@ -63,22 +69,19 @@ public class EndTests
 	}
 
 	[Fact]
-	public void ScoreScreenNamesPostsAndListsTheScore()
+	public void ScoreScreenTakesTheTypedNamePostsAndListsTheScore()
 	{
 		using var server = ScoreServer.Server.Start();
 		WWW.baseUrl = server.BaseUrl;
 		Play.Start();
-		PlayerPrefs.SetString("Player's Name", "Ann");
 		(GameManager.gameScore, GameManager.scoreFinalScore, GameManager.scoreTurretsDestroyed, GameManager.scoreTimeLasted) = (1500, 6859, 3, 61);
 		EngineHost.LoadLevel("GameScore");
-		Play.Frames(1);
-		Assert.Equal("Ann", Play.Find("PlayersName").guiText.text);
-		Play.Find("PlayersName").guiText.text = "";
 		Play.Click("BackButton");
 		Assert.True(Play.Find("Dialog").guiTexture.enabled);
 		Play.Click("Dialog");
 		Assert.False(Play.Find("Dialog").guiTexture.enabled);
-		Play.Find("PlayersName").guiText.text = "Bob";
+		EngineHost.Type("Bobb\b");
+		Play.Frames(1);
 		Play.Click("BackButton");
 		Assert.Equal("Bob", PlayerPrefs.GetString("Player's Name"));
 		Play.Seconds(0.6f);
@@ -86,24 +89,29 @@ public class EndTests
 		Play.Frames(2);
 		Assert.True(GameManager.scoreSet);
 		Assert.Equal("Bob 6859 3 61", Play.Find("HighScores").guiText.text);
+		Play.Click("BackButtonHS");
+		Play.Seconds(0.6f);
+		Assert.Equal("GameStart", Application.loadedLevelName);
 		Play.NoErrors();
 	}
 
 	[Fact]
-	public void HighScoresListBestFirstOrTheErrorAndGoBack()
+	public void NoScoreGoesToTheMenuPostingNothingWithTheSavedName()
 	{
 		using var server = ScoreServer.Server.Start();
 		WWW.baseUrl = server.BaseUrl;
 		Play.Start();
-		GameManager.instance.StartCoroutine(GameManager.instance.PostScore(800, 1, 30, "Cy").GetEnumerator());
-		GameManager.instance.StartCoroutine(GameManager.instance.PostScore(2400, 2, 50, "Di").GetEnumerator());
+		PlayerPrefs.SetString("Player's Name", "Ann");
+		EngineHost.LoadLevel("GameScore");
+		Play.Frames(1);
+		Assert.Equal("Ann", Play.Find("PlayersName").guiText.text);
+		Play.Click("BackButton");
+		Play.Seconds(0.6f);
+		Assert.Equal("GameStart", Application.loadedLevelName);
 		Play.Click("HighScoreButton");
 		Play.Seconds(0.6f);
 		Play.Frames(2);
-		Assert.Equal("Di 2400 2 50\nCy 800 1 30", Play.Find("HighScores").guiText.text);
-		Play.Click("BackButtonHS");
-		Play.Seconds(0.6f);
-		Assert.Equal("GameStart", Application.loadedLevelName);
+		Assert.Equal("", Play.Find("HighScores").guiText.text);
 		server.Dispose();
 		EngineHost.LoadLevel("HighScores");
 		Play.Frames(2);

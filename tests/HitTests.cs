@@ -61,6 +61,7 @@ public class HitTests
 		Play.Frames(10);
 		Assert.Equal((100, "armourRestored", 200), (Play.Script<TurretGameLogic>("Player").howMuchArmour, Play.Find("GameLogic").audio.clip.name, GameManager.gameScore));
 		Assert.Equal(time + 30 - 0.2f, (float)GameManager.timeLeft, 1);
+		Assert.Equal(1, Play.Frame("BonusDisplay/Health"));
 		Play.Drop(Play.PlayerShell, Play.Find("bonusBunker").transform.position);
 		Play.Frames(10);
 		Play.Drop(Play.PlayerShell, Play.Find("dish").transform.position);
@@ -69,11 +70,13 @@ public class HitTests
 		Play.Drop(Play.PlayerShell, Play.Find("nukeBunker").transform.position);
 		Play.Frames(10);
 		Assert.True(GameManager.nukeEnabled);
+		Assert.Equal(1, Play.Frame("BonusDisplay/MegaBlast"));
 		GameManager.haveHit = 0;
 		Play.Drop(Play.PlayerShell, Play.Find("cpuTurret1").transform.position);
 		Play.Frames(10);
 		Assert.False(GameObject.Find("cpuTurret1"));
 		Assert.False(GameManager.nukeEnabled);
+		Assert.Equal(0, Play.Frame("BonusDisplay/MegaBlast"));
 		Play.NoErrors();
 	}
 

@@ -20,9 +20,6 @@ namespace CompilerGenerated
 			switch (_state)
 			{
 			case 1:
-				// The mission: in from the west side of the arena at its altitude, flying east.
-				___self_295.transform.position = new Vector3(-___self_295.range, ___self_295.altitude, UnityEngine.Random.Range(0f, 40f));
-				___self_295.transform.rotation = Quaternion.LookRotation(Vector3.right);
 				___self_295.___onMission(true);
 				GameManager.playWhichTurretSound = "bonusAnnounce";
 				___self_295.StartCoroutine(___self_295.CheckForTarget(0.25f).GetEnumerator());
@@ -31,6 +28,9 @@ namespace CompilerGenerated
 			case 2:
 				break;
 			default:
+				// The mission waits at its start: the west side of the arena at its altitude, facing east.
+				___self_295.transform.position = new Vector3(-___self_295.range, ___self_295.altitude, UnityEngine.Random.Range(0f, 40f));
+				___self_295.transform.rotation = Quaternion.LookRotation(Vector3.right);
 				result = Yield(1, new WaitForSeconds(___self_295.missionDelay));
 				break;
 			}

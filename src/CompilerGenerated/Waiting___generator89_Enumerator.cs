@@ -20,7 +20,6 @@ namespace CompilerGenerated
 				// Only one turret stands: the player has won when still alive.
 				GameManager.youWon = !GameManager.playerDead;
 				GameManager.gameOver = true;
-				GameManager.instance.StopResetTimer();
 				Application.LoadLevel("LastTowerStanding");
 				Yield(2, null);
 				break;

@@ -161,6 +161,7 @@ namespace UnityEngine
 			}
 			Input.down.Clear();
 			Input.up.Clear();
+			Input.inputString = "";
 		}
 
 		static void Kill(Object obj)
@@ -312,6 +313,9 @@ namespace UnityEngine
 
 		public static void SetAxis(string axis, float value) => Input.axes[axis] = value;
 
+		/// <summary>The characters typed in the next frame.</summary>
+		public static void Type(string text) => Input.inputString = text;
+
 		/// <summary>An empty engine: no objects, scenes, input, preferences or log; time back at 0.</summary>
 		public static void Reset()
 		{
@@ -325,6 +329,7 @@ namespace UnityEngine
 			Input.down.Clear();
 			Input.up.Clear();
 			Input.axes.Clear();
+			Input.inputString = "";
 			PlayerPrefs.DeleteAll();
 			pendingLevel = null;
 			hovered = null;

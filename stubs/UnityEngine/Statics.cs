@@ -26,6 +26,9 @@ namespace UnityEngine
 
 		internal static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
 
+		/// <summary>The characters typed in the current frame; empty otherwise.</summary>
+		public static string inputString { get; internal set; } = "";
+
 		public static bool GetButton(string name) => held.Contains(name);
 		public static bool GetButtonUp(string name) => up.Contains(name);
 		public static bool GetKey(string name) => held.Contains(name);
