@@ -14,7 +14,7 @@ public class EndTests
 		Assert.Equal("LastTowerStanding", Application.loadedLevelName);
 		Play.Frames(1);
 		Assert.True(GameManager.youWon);
-		// The clock stood at about 185 when the level was won, 2 s into it.
+		// The clock at the win, less the 2 s lasted.
 		Assert.Equal((5000, 5000 + 185 - 2), (GameManager.scoreLastStanding, GameManager.scoreFinalScore));
 		Play.Seconds(5);
 		Assert.Equal("GameScore", Application.loadedLevelName);

@@ -110,18 +110,6 @@ public class HelperTests
 	}
 
 	[Fact]
-	public void BonusIconsSwitchOnAndOff()
-	{
-		Play.Level(1);
-		GameManager.instance.SetBonusIcon("health", "on");
-		GameManager.instance.SetBonusIcon("nuke", "on");
-		Assert.Equal((1, 1, 0), (Play.Frame("BonusDisplay/Health"), Play.Frame("BonusDisplay/MegaBlast"), Play.Frame("BonusDisplay/Radar")));
-		GameManager.instance.SetBonusIcon("health", "off");
-		GameManager.instance.SetBonusIcon("bomber", "on");
-		Assert.Equal((0, 1, 0), (Play.Frame("BonusDisplay/Health"), Play.Frame("BonusDisplay/MegaBlast"), Play.Frame("BonusDisplay/Radar")));
-	}
-
-	[Fact]
 	public void ShellRunsAProgramAndReadsItsOutput()
 	{
 		Assert.Equal("hello\n", Shell.shell("echo", "hello"));

@@ -91,7 +91,9 @@ public class HitTests
 		Assert.Equal(180, barrel.eulerAngles.y, 1);
 		float aimed = Mathf.Sqrt(40 * 9.81f / Mathf.Sin(2 * 70 * Mathf.Deg2Rad));
 		Assert.InRange(gun.muzzleVelocity, aimed * 0.94f, aimed * 1.06f);
-		Assert.True(GameObject.Find("cpuShell(Clone)") || Play.Script<TurretGameLogic>("Player").howMuchArmour < 100);
+		Assert.True(GameObject.Find("cpuShell(Clone)"));
+		Play.Seconds(0.6f);
+		Assert.Equal((false, 83), ((bool)GameObject.Find("cpuShell(Clone)"), Play.Script<TurretGameLogic>("Player").howMuchArmour));
 		Play.NoErrors();
 	}
 
@@ -115,6 +117,12 @@ public class HitTests
 		Play.Frames(10);
 		Assert.False(target);
 		Assert.Equal("Projectiles just collided!", Play.Find("feedbackText").guiText.text);
+		// Two moving shells that meet: one explosion each.
+		((Rigidbody)Object.Instantiate(Play.PlayerShell, new Vector3(-10, 9, -10), Quaternion.identity)).velocity = new Vector3(0, 20, 0);
+		int blasts = EngineHost.LiveObjects().Count(go => go.name.StartsWith("explosion"));
+		Play.Drop(Play.CpuShell, new Vector3(-10, 9.5f, -10)).SendMessage("StoreParentName", "cpuTurret1");
+		Play.Frames(10);
+		Assert.Equal(blasts + 2, EngineHost.LiveObjects().Count(go => go.name.StartsWith("explosion")));
 		Play.NoErrors();
 	}
 

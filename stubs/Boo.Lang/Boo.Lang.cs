@@ -36,9 +36,7 @@ namespace Boo.Lang
 	[AttributeUsage(AttributeTargets.Class)]
 	public sealed class EnumeratorItemTypeAttribute : Attribute
 	{
-		public EnumeratorItemTypeAttribute(Type itemType) { ItemType = itemType; }
-
-		public Type ItemType { get; }
+		public EnumeratorItemTypeAttribute(Type itemType) { }
 	}
 
 	[AttributeUsage(AttributeTargets.Method)]

@@ -39,11 +39,9 @@ namespace Boo.Lang.Runtime
 				case "op_Subtraction": return number(a - b);
 				case "op_Multiply": return number(a * b);
 				case "op_Division": return whole ? (float)(a / b) : number(a / b);
-				case "op_Modulus": return number(a % b);
 				case "op_LessThan": return a < b;
 				case "op_LessThanOrEqual": return a <= b;
 				case "op_GreaterThan": return a > b;
-				case "op_GreaterThanOrEqual": return a >= b;
 				}
 			}
 			object[] args = { lhs, rhs };

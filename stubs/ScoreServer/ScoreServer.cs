@@ -28,16 +28,13 @@ namespace ScoreServer
 
 		public string BaseUrl { get; }
 
-		/// <summary>Starts on the given loopback port, or on a free one when it is 0.</summary>
-		public static Server Start(int port = 0)
+		/// <summary>Starts on a free loopback port.</summary>
+		public static Server Start()
 		{
-			if (port == 0)
-			{
-				var probe = new TcpListener(IPAddress.Loopback, 0);
-				probe.Start();
-				port = ((IPEndPoint)probe.LocalEndpoint).Port;
-				probe.Stop();
-			}
+			var probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
 			return new Server(port);
 		}
 

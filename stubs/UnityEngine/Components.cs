@@ -17,11 +17,9 @@ namespace UnityEngine
 	/// <summary>An axis-aligned box around the object's position, scaled with it.</summary>
 	public class Collider : Component
 	{
-		public Vector3 center;
-
 		public Vector3 size = Vector3.one;
 
-		internal Vector3 worldCenter => transform.position + center;
+		internal Vector3 worldCenter => transform.position;
 
 		internal Vector3 halfExtents
 		{
@@ -118,11 +116,7 @@ namespace UnityEngine
 		public Material sharedMaterial = new Material();
 
 		/// <summary>The renderer's own copy of its material, made on first use.</summary>
-		public Material material
-		{
-			get => own ?? (own = new Material { name = sharedMaterial.name, color = sharedMaterial.color, mainTexture = sharedMaterial.mainTexture });
-			set => own = value;
-		}
+		public Material material => own ?? (own = new Material { name = sharedMaterial.name, color = sharedMaterial.color, mainTexture = sharedMaterial.mainTexture });
 
 		internal override Component Clone()
 		{

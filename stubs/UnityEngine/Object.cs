@@ -83,10 +83,6 @@ namespace UnityEngine
 			EngineHost.objects.Add(this);
 		}
 
-		public GameObject() : this("New Game Object")
-		{
-		}
-
 		/// <summary>An object kept aside to be cloned: it takes no part in the frames.</summary>
 		public static GameObject Prefab(string name) => new GameObject(name) { prefab = true };
 
@@ -238,8 +234,6 @@ namespace UnityEngine
 		public void SendMessage(string methodName) => gameObject.SendMessage(methodName);
 
 		public void SendMessage(string methodName, object value) => gameObject.SendMessage(methodName, value);
-
-		public void BroadcastMessage(string methodName) => gameObject.BroadcastMessage(methodName);
 
 		internal virtual Component Clone() => (Component)MemberwiseClone();
 	}

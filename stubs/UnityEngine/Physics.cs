@@ -82,8 +82,11 @@ namespace UnityEngine
 				}
 				body.transform.position += move * first;
 				body.velocity = Vector3.zero;
+				// A pair is one contact, whichever of the two met the other: reported once, to both.
+				bool reported = now.Contains((hit, own));
 				now.Add((own, hit));
-				if (!touching.Contains((own, hit)))
+				now.Add((hit, own));
+				if (!reported && !touching.Contains((own, hit)))
 				{
 					Vector3 point = Closest(hit.worldCenter, hit.halfExtents, start + move * first);
 					events.Add((body.gameObject, new Collision { collider = hit, contacts = new[] { new ContactPoint { point = point, normal = normal } } }));
