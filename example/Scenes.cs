@@ -268,7 +268,8 @@ public static class Scenes
 		playerTurret.AddComponent<TurretRotate>();
 		GameObject playerBarrel = Make("playerBarrel", playerTurret.transform, 0, 0.5f, 0);
 		playerBarrel.AddComponent<Renderer>();
-		playerBarrel.AddComponent<BarrelPitch_notwork>();
+		// This level's barrel lifts up to 45 degrees (PitchDown), enough to lob over the mountain.
+		playerBarrel.AddComponent<BarrelPitch_notwork>().minAngle = -45;
 		GameObject shootFrom = Make("shootFrom", playerBarrel.transform, 0, 0, 1.6f);
 		shootFrom.AddComponent<FireProjectile>().projectile = playerShell.rigidbody;
 

@@ -44,7 +44,8 @@ public class BarrelPitch_notwork : MonoBehaviour
 	}
 	/// <summary>
 	/// Any argument other than "up" pitches down. Each call moves by tiltSpeed * deltaTime, capped
-	/// at the distance from currentAngle to maxAngle; at 50 and a 0.02 s frame that is 1 degree.
+	/// at the distance from currentAngle to maxAngle going up and to minAngle going down; at 50 and
+	/// a 0.02 s frame that is 1 degree.
 	/// </summary>
 	public void PitchMe(object pitchDir)
 	{
@@ -58,8 +59,7 @@ public class BarrelPitch_notwork : MonoBehaviour
 			direction = -1;
 		}
 		deltaAngle = tiltSpeed * UnityEngine.Time.deltaTime;
-		// The cap is measured only against maxAngle; minAngle is not consulted here.
-		remainingAngle = UnityEngine.Mathf.Abs(maxAngle - currentAngle);
+		remainingAngle = UnityEngine.Mathf.Abs((Boo.Lang.Runtime.RuntimeServices.EqualityOperator(pitchDir, "up") ? maxAngle : minAngle) - currentAngle);
 		deltaAngle = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityEngine.Mathf.Min(Convert.ToSingle(deltaAngle), Convert.ToSingle(remainingAngle)), direction);
 		currentAngle = Convert.ToSingle(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", currentAngle, deltaAngle));
 		((Component) this).transform.Rotate((UnityEngine.Vector3) Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityEngine.Vector3.right, deltaAngle));

@@ -45,6 +45,10 @@ public class CPUExplode : MonoBehaviour
         object curContact = null;
         object explosionRotation = null;
         object contactHere = null;
+        // A shell already spent in this step (it touched another collider first) does nothing more.
+        if (destroyMe) {
+            return;
+        }
         // Only the first contact point is used for position and orientation.
         curContact = collision.contacts[0];
         // Turns the explosion's up axis to match the surface normal.

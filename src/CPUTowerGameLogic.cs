@@ -110,6 +110,8 @@ public class CPUTowerGameLogic : MonoBehaviour
                     GameManager.instance.DoneWithNuke();
                 }
                 else  {
+                    GameManager.playWhichTurretSound = "turretDestroyed";
+                    GameManager.instance.GameScoring();
                     UnityRuntimeServices.Invoke(GameLogicController,"SendMessage", new object[] {
                         "TurretCountDown",
                         1}, typeof(UnityEngine.MonoBehaviour));
@@ -121,8 +123,8 @@ public class CPUTowerGameLogic : MonoBehaviour
             else 
                 howMuchArmour = ((int)(RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", howMuchArmour, RuntimeServices.GetSlice(damagePerHit, "", new object[] {
                         1})))));
-            // The direct-hit nuke path has already destroyed the turret above, and it reaches this
-            // check with armour unchanged.
+            // The direct-hit nuke path has already scored and destroyed the turret above, and it
+            // reaches this check with armour unchanged.
             if (howMuchArmour < 0) {
                 GameManager.playWhichTurretSound = "turretDestroyed";
                 GameManager.instance.GameScoring();

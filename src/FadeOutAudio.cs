@@ -6,6 +6,8 @@ public class FadeOutAudio : MonoBehaviour
 {
 	public static bool doIt;
 
+	private static float startTime;
+
 	public virtual void Update()
 	{
 		if (FadeOutAudio.doIt)
@@ -16,12 +18,13 @@ public class FadeOutAudio : MonoBehaviour
 
 	public virtual void FadeOut()
 	{
-		((AudioSource)((Component)this).audio).volume = Mathf.Lerp(0.5f, 0f, Time.time);
+		((AudioSource)((Component)this).audio).volume = Mathf.Lerp(0.5f, 0f, Time.time - FadeOutAudio.startTime);
 	}
 
 	public static void DoFadeOut()
 	{
 		FadeOutAudio.doIt = true;
+		FadeOutAudio.startTime = Time.time;
 	}
 
 	public virtual void Main()

@@ -102,7 +102,7 @@ public class FireProjectileNudge : MonoBehaviour
         StartCoroutine(PlayNukeAudio(0.4f));
         // Spawn point is 1.6 units ahead of the barrel along the firing direction so the shell
         // starts clear of it.
-        instantiatedProjectile = (Rigidbody)Instantiate(projectile, gunBarrel.transform.position - shootDirection * 1.6f, transform.rotation);
+        instantiatedProjectile = (Rigidbody)Instantiate(projectile, gunBarrel.transform.position + shootDirection * 1.6f, transform.rotation);
         instantiatedProjectile.velocity = shootDirection * muzzleVelocity;
         playerFired = true;
         GameManager.playerProjectileInFlight = true;

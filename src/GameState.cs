@@ -102,11 +102,11 @@ public class GameState : MonoBehaviour
 
 	public virtual void Update()
 	{
-		// Once set, the flag is never cleared here, so a new Waiting coroutine starts on every
-		// frame from then on.
+		// The flag is cleared as the Waiting coroutine starts, so it starts once.
 		if (this.turretsAllGone)
 		{
 			StartCoroutine_Auto(this.Waiting().GetEnumerator());
+			this.turretsAllGone = false;
 		}
 		else if (GameManager.playerDead && !GameManager.playerProjectileInFlight && Time.timeScale == 1f)
 		{

@@ -59,6 +59,11 @@ public class ProjectileAI : MonoBehaviour
 		object contact = null;
 		object rotation = null;
 		object point = null;
+		// A shell already spent in this step (it touched another collider first) does nothing more.
+		if (destroyMe)
+		{
+			return;
+		}
 		// Only the first contact point sets explosion position and orientation, aligned to its
 		// surface normal.
 		contact = collision.contacts[0];

@@ -26,9 +26,10 @@ public class Shell : UnityEngine.MonoBehaviour
 
 	public static string shell(string filename, string arguments)
 	{
-		System.Diagnostics.Process process = shellp(filename, arguments);
-		// Reading to the end before WaitForExit keeps a child with large output from stalling on a
-		// full pipe.
+		using System.Diagnostics.Process process = shellp(filename, arguments);
+		// The error stream is drained in the background and the output read to the end before
+		// WaitForExit, so a child with large output on either stream does not stall on a full pipe.
+		process.BeginErrorReadLine();
 		string result = process.StandardOutput.ReadToEnd();
 		process.WaitForExit();
 		return result;

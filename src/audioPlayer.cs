@@ -12,10 +12,10 @@ public class AudioPlayer : MonoBehaviour
 			case "beenDestroyed":
 				audio.clip = beenDestroyed;
 				audio.Play();
+				// The request is cleared once played, so it plays once. Other names are left for
+				// the announcer (PlayTurretSounds).
+				GameManager.playWhichTurretSound = "";
 				break;			
 		}
-		// The request is cleared every frame, so each one plays once. Names other than
-		// "beenDestroyed" are dropped.
-		GameManager.playWhichTurretSound = "";
 	}
 }

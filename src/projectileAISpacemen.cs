@@ -47,6 +47,11 @@ public class ProjectileAISpacemen : MonoBehaviour
 		Quaternion directionRotation;
 		Vector3 contactPoint; // the point in the world of the collision
 
+		// A shell already spent in this step (it touched another collider first) does nothing more.
+		if (destroyMe == true)
+		{
+			return;
+		}
 		contact = collision.contacts[0];
 		directionRotation = Quaternion.FromToRotation(Vector3.up, contact.normal);
 		contactPoint = contact.point;

@@ -59,11 +59,14 @@ public class HelperTests
 		Assert.Equal(new Vector3(0, 0, 1), text.transform.position);
 		text.SendMessage("BlinkFor", 0.1f);
 		Assert.Equal(Color.red, text.guiText.material.color);
-		FadeOutAudio.DoFadeOut();
 		Play.Seconds(1);
 		Assert.Equal(Color.white, text.guiText.material.color);
-		Assert.Equal(0, text.audio.volume);
 		Assert.Equal(0.5f, text.transform.eulerAngles.y, 2);
+		FadeOutAudio.DoFadeOut();
+		Play.Seconds(0.5f);
+		Assert.Equal(0.25f, text.audio.volume, 2);
+		Play.Seconds(0.5f);
+		Assert.Equal(0, text.audio.volume);
 		EngineHost.LoadLevel("HelpScreen");
 		Assert.True(text);
 		Play.Seconds(1);
@@ -110,9 +113,12 @@ public class HelperTests
 	}
 
 	[Fact]
-	public void ShellRunsAProgramAndReadsItsOutput()
+	public async System.Threading.Tasks.Task ShellRunsAProgramAndReadsItsOutput()
 	{
 		Assert.Equal("hello\n", Shell.shell("echo", "hello"));
+		// Much written to the error stream: the output still arrives.
+		var loudOnErrors = System.Threading.Tasks.Task.Run(() => Shell.shell("sh", "-c \"head -c 200000 /dev/zero >&2; echo done\""));
+		Assert.Equal("done\n", await loudOnErrors.WaitAsync(System.TimeSpan.FromSeconds(10)));
 		using System.Diagnostics.Process running = Shell.shellp("cat", "");
 		running.StandardInput.WriteLine("typed");
 		running.StandardInput.Close();

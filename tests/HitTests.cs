@@ -75,7 +75,7 @@ public class HitTests
 		Play.Drop(Play.PlayerShell, Play.Find("cpuTurret1").transform.position);
 		Play.Frames(10);
 		Assert.False(GameObject.Find("cpuTurret1"));
-		Assert.False(GameManager.nukeEnabled);
+		Assert.Equal((false, 1, "turretDestroyed"), (GameManager.nukeEnabled, GameManager.playerScore, Play.Find("GameLogic").audio.clip.name));
 		Assert.Equal(0, Play.Frame("BonusDisplay/MegaBlast"));
 		Play.NoErrors();
 	}

@@ -29,9 +29,11 @@ public class LevelTests
 		Play.Hold("Heading", 10);
 		EngineHost.Release("FastModifier");
 		Assert.Equal(110, Play.Find("Player/playerTurret").transform.eulerAngles.y, 1);
-		Play.Hold("PitchDown", 10);
-		Assert.Equal(350, Play.Find("Player/playerTurret/playerBarrel").transform.eulerAngles.x, 1);
-		Assert.Equal(350, Play.Find("Player/playerTurret/playerBarrel/shootFrom").transform.eulerAngles.x, 1);
+		// The barrel stops at its maxAngle, 15, and at the level's minAngle, -45.
+		Play.Hold("PitchUp", 20);
+		Play.Hold("PitchDown", 70);
+		Assert.Equal(315, Play.Find("Player/playerTurret/playerBarrel").transform.eulerAngles.x, 1);
+		Assert.Equal(315, Play.Find("Player/playerTurret/playerBarrel/shootFrom").transform.eulerAngles.x, 1);
 		Play.Hold("left cmd", 1);
 		Play.Frames(1);
 		Assert.Equal(0.305f, Play.Find("Player/PanoCamera").camera.rect.y);
@@ -88,6 +90,8 @@ public class LevelTests
 		Play.Frames(1);
 		Rigidbody shell = Play.Find("playerShell(Clone)").rigidbody;
 		Assert.Equal((1f, -40f), (shell.velocity.x, shell.velocity.z));
+		// It left 1.6 ahead of the barrel, along its flight.
+		Assert.Equal(-1.6f - 2 * 0.8f, shell.transform.position.z, 2);
 		nudge.enabled = false;
 		Play.Seconds(2);
 		var destruct = (FireProjectileSelfDestruct)gun.AddComponent(typeof(FireProjectileSelfDestruct));
