@@ -35,9 +35,9 @@ public class AudioPlayerSetup : MonoBehaviour
 		// the latest, so any earlier one keeps playing if Stop was not called in between.
 		GameObject gameObject = new GameObject("GameAudio");
 		gameObject.AddComponent("AudioSource");
-		((AudioSource)gameObject.audio).clip = this.GameAudio;
-		((AudioSource)gameObject.audio).ignoreListenerVolume = true;
-		((AudioSource)gameObject.audio).Play();
+		gameObject.audio.clip = this.GameAudio;
+		gameObject.audio.ignoreListenerVolume = true;
+		gameObject.audio.Play();
 		this.goHolder = gameObject;
 	}
 
@@ -45,9 +45,9 @@ public class AudioPlayerSetup : MonoBehaviour
 	{
 		GameObject gameObject = new GameObject("MenuAudio");
 		gameObject.AddComponent("AudioSource");
-		((AudioSource)gameObject.audio).clip = this.MenuAudio;
-		((AudioSource)gameObject.audio).ignoreListenerVolume = true;
-		((AudioSource)gameObject.audio).Play();
+		gameObject.audio.clip = this.MenuAudio;
+		gameObject.audio.ignoreListenerVolume = true;
+		gameObject.audio.Play();
 		this.goHolder = gameObject;
 	}
 

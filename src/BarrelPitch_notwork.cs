@@ -22,7 +22,7 @@ public class BarrelPitch_notwork : MonoBehaviour
 	}
 	public void Start()
 	{
-		shootFrom = ((Component) this).transform.Find("shootFrom");
+		shootFrom = transform.Find("shootFrom");
 	}
 	public void Update()
 	{
@@ -62,9 +62,9 @@ public class BarrelPitch_notwork : MonoBehaviour
 		remainingAngle = UnityEngine.Mathf.Abs((Boo.Lang.Runtime.RuntimeServices.EqualityOperator(pitchDir, "up") ? maxAngle : minAngle) - currentAngle);
 		deltaAngle = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityEngine.Mathf.Min(Convert.ToSingle(deltaAngle), Convert.ToSingle(remainingAngle)), direction);
 		currentAngle = Convert.ToSingle(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", currentAngle, deltaAngle));
-		((Component) this).transform.Rotate((UnityEngine.Vector3) Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityEngine.Vector3.right, deltaAngle));
+		transform.Rotate((UnityEngine.Vector3) Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityEngine.Vector3.right, deltaAngle));
 		// Only X is taken from this transform; shootFrom keeps its own Y and Z euler angles.
-		Boo.Lang.Runtime.RuntimeServices.SetProperty(shootFrom, "eulerAngles", new UnityEngine.Vector3(((Component) this).transform.eulerAngles.x, Convert.ToSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(Boo.Lang.Runtime.RuntimeServices.GetProperty(shootFrom, "eulerAngles"), "y")), Convert.ToSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(Boo.Lang.Runtime.RuntimeServices.GetProperty(shootFrom, "eulerAngles"), "z"))));
+		Boo.Lang.Runtime.RuntimeServices.SetProperty(shootFrom, "eulerAngles", new UnityEngine.Vector3(transform.eulerAngles.x, Convert.ToSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(Boo.Lang.Runtime.RuntimeServices.GetProperty(shootFrom, "eulerAngles"), "y")), Convert.ToSingle(Boo.Lang.Runtime.RuntimeServices.GetProperty(Boo.Lang.Runtime.RuntimeServices.GetProperty(shootFrom, "eulerAngles"), "z"))));
 	}
 	public void Main()
 	{

@@ -72,7 +72,7 @@ public class CPUFireProjectile : MonoBehaviour
         // Stops the new shell from hitting the collider of the turret's parent as it spawns.
         Physics.IgnoreCollision(firedProjectile.collider, transform.parent.collider);
         // The velocity runs along the barrel's local forward axis at the current muzzle speed.
-        firedProjectile.velocity = transform.TransformDirection(new Vector3((float)0, (float)0, muzzleVelocity));
+        firedProjectile.velocity = transform.TransformDirection(new Vector3(0, 0, muzzleVelocity));
         // The root name lets the shell find its turret again on impact.
         firedProjectile.SendMessage("StoreParentName", transform.root.name);
         audio.Play();

@@ -75,7 +75,7 @@ public class CPUTowerGameLogic : MonoBehaviour
     public void ApplyDamage(object damagePerHit)
     {
         // Destruction needs armour strictly below 0, so a turret at exactly 0 survives.
-        howMuchArmour = ((int)(RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", howMuchArmour, damagePerHit))));
+        howMuchArmour = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", howMuchArmour, damagePerHit));
         if (howMuchArmour < 0) {
             UnityRuntimeServices.Invoke(GameLogicController,"SendMessage", new object[] {
                 "TurretCountDown",
@@ -121,8 +121,8 @@ public class CPUTowerGameLogic : MonoBehaviour
                 }
             }
             else 
-                howMuchArmour = ((int)(RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", howMuchArmour, RuntimeServices.GetSlice(damagePerHit, "", new object[] {
-                        1})))));
+                howMuchArmour = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", howMuchArmour, RuntimeServices.GetSlice(damagePerHit, "", new object[] {
+                        1})));
             // The direct-hit nuke path has already scored and destroyed the turret above, and it
             // reaches this check with armour unchanged.
             if (howMuchArmour < 0) {

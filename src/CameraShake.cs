@@ -32,7 +32,7 @@ public class CameraShake : MonoBehaviour
 			float wobblePhase = (UnityEngine.Time.time - hitTime) * wobbleSpeed;
 			float tiltPhase = (UnityEngine.Time.time - tiltHitTime) * wobbleSpeed;
 			float newY = originalPosition + UnityEngine.Mathf.Sin(wobblePhase) * wobbleDistance;
-			Vector3 localPosition = ((Component) this).transform.localPosition;
+			Vector3 localPosition = transform.localPosition;
 			float newTilt;
 			Vector3 eulerAngles;
 			float restoredY;
@@ -40,13 +40,13 @@ public class CameraShake : MonoBehaviour
 			float restoredTilt;
 			Vector3 restoredAngles;
 			localPosition.y = newY;
-			((Component) this).transform.localPosition = localPosition;
+			transform.localPosition = localPosition;
 			// Tilt phase runs from the first hit and is divided by numberOfWobbles*2, so with 3
 			// wobbles the roll swings slowly across the whole shake rather than once per bob.
-			newTilt = originalTilt + UnityEngine.Mathf.Sin(tiltPhase / (float) (checked(numberOfWobbles * 2))) * tiltAmplifier;
-			eulerAngles = ((Component) this).transform.eulerAngles;
+			newTilt = originalTilt + UnityEngine.Mathf.Sin(tiltPhase / checked(numberOfWobbles * 2)) * tiltAmplifier;
+			eulerAngles = transform.eulerAngles;
 			eulerAngles.z = newTilt;
-			((Component) this).transform.eulerAngles = eulerAngles;
+			transform.eulerAngles = eulerAngles;
 			// Each completed cycle restarts the bob phase and multiplies amplitude by
 			// distanceDecrease: 0.8, then 0.4, then 0.2.
 			if (wobblePhase > 3.14159274f * 2f)
@@ -60,13 +60,13 @@ public class CameraShake : MonoBehaviour
 				{
 					isHit = false;
 					restoredY = originalPosition;
-					restoredPosition = ((Component) this).transform.localPosition;
+					restoredPosition = transform.localPosition;
 					restoredPosition.y = restoredY;
-					((Component) this).transform.localPosition = restoredPosition;
+					transform.localPosition = restoredPosition;
 					restoredTilt = originalTilt;
-					restoredAngles = ((Component) this).transform.eulerAngles;
+					restoredAngles = transform.eulerAngles;
 					restoredAngles.z = restoredTilt;
-					((Component) this).transform.eulerAngles = restoredAngles;
+					transform.eulerAngles = restoredAngles;
 				}
 			}
 		}
@@ -79,8 +79,8 @@ public class CameraShake : MonoBehaviour
 		isHit = true;
 		hitTime = UnityEngine.Time.time;
 		tiltHitTime = UnityEngine.Time.time;
-		originalPosition = ((Component) this).transform.localPosition.y;
-		originalTilt = ((Component) this).transform.eulerAngles.z;
+		originalPosition = transform.localPosition.y;
+		originalTilt = transform.eulerAngles.z;
 		wobbleNumber = numberOfWobbles;
 		wobbleDistance = startingWobbleDistance;
 	}

@@ -34,7 +34,7 @@ public class ChangeColour : MonoBehaviour
 		{
 			this.direction = false;
 		}
-		((GUIText)((MonoBehaviour)this).guiText).material.color = Color.Lerp(this.color1, this.color2, this.timer);
+		guiText.material.color = Color.Lerp(this.color1, this.color2, this.timer);
 	}
 
 	public virtual void Main()

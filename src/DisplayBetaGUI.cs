@@ -9,11 +9,11 @@ public class DisplayBetaGUI : MonoBehaviour
 		// The overlay is visible only in demo builds.
 		if (GameManager.DEMO)
 		{
-			((Behaviour)((Component)this).guiTexture).enabled = true;
+			guiTexture.enabled = true;
 		}
 		else
 		{
-			((Behaviour)((Component)this).guiTexture).enabled = false;
+			guiTexture.enabled = false;
 		}
 	}
 

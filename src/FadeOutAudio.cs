@@ -18,7 +18,7 @@ public class FadeOutAudio : MonoBehaviour
 
 	public virtual void FadeOut()
 	{
-		((AudioSource)((Component)this).audio).volume = Mathf.Lerp(0.5f, 0f, Time.time - FadeOutAudio.startTime);
+		audio.volume = Mathf.Lerp(0.5f, 0f, Time.time - FadeOutAudio.startTime);
 	}
 
 	public static void DoFadeOut()

@@ -23,7 +23,7 @@ public class FireProjectile : MonoBehaviour
 	{
 		velocityGUI = UnityEngine.GameObject.Find("GUI/velocity");
 		// Sends the starting velocity of 40 so the display is correct before any input.
-		UnityScript.Lang.UnityRuntimeServices.Invoke((object) velocityGUI, "SendMessage", new object[2] { "SetVelocityTexture", muzzleVelocity }, typeof(MonoBehaviour));
+		UnityScript.Lang.UnityRuntimeServices.Invoke(velocityGUI, "SendMessage", new object[2] { "SetVelocityTexture", muzzleVelocity }, typeof(MonoBehaviour));
 	}
 	public void Update()
 	{
@@ -130,7 +130,7 @@ public class FireProjectile : MonoBehaviour
 	}
 	public void SetGUITextureDisplay(object val)
 	{
-		UnityScript.Lang.UnityRuntimeServices.Invoke((object) velocityGUI, "SendMessage", new object[2] { "SetVelocityTexture", val }, typeof(MonoBehaviour));
+		UnityScript.Lang.UnityRuntimeServices.Invoke(velocityGUI, "SendMessage", new object[2] { "SetVelocityTexture", val }, typeof(MonoBehaviour));
 	}
 	public CompilerGenerated.PlayNukeAudio___generator96 PlayNukeAudio(object delay)
 	{

@@ -142,7 +142,7 @@ public class FireProjectileNudge : MonoBehaviour
         }
         // A null delay waits zero seconds; the wait does not hold up Fire, which was started
         // separately.
-        yield return new WaitForSeconds(RuntimeServices.UnboxSingle((RuntimeServices.EqualityOperator(((object)delay), null)) ? ((object)0) : ((object)delayExit)));
+        yield return new WaitForSeconds(RuntimeServices.UnboxSingle((RuntimeServices.EqualityOperator(delay, null)) ? 0 : delayExit));
     }
     
     public void Main()

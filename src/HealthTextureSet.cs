@@ -20,9 +20,9 @@ public class HealthTextureSet : MonoBehaviour
 
 	public virtual void Reset()
 	{
-		if (((Component)this).renderer != null)
+		if (renderer != null)
 		{
-			this.texture = (Texture2D)((Component)this).renderer.sharedMaterial.mainTexture;
+			this.texture = (Texture2D)renderer.sharedMaterial.mainTexture;
 		}
 	}
 

@@ -8,7 +8,7 @@ public class MouseClickHide : MonoBehaviour
 	public virtual void OnMouseDown()
 	{
 		// Clicking the element hides it, for example a dialog.
-		RuntimeServices.SetProperty(((GUIElement)((Component)this).guiElement), "enabled", false);
+		RuntimeServices.SetProperty(guiElement, "enabled", false);
 	}
 
 	public virtual void Main()

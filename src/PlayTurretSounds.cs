@@ -22,50 +22,50 @@ public class PlayTurretSounds : MonoBehaviour
 		// Unknown names play nothing.
 		if (text == "directHit")
 		{
-			((Component) this).audio.clip = directHit;
-			((Component) this).audio.Play();
+			audio.clip = directHit;
+			audio.Play();
 		}
 		else if (text == "radiusHit")
 		{
-			((Component) this).audio.clip = radiusHit;
-			((Component) this).audio.Play();
+			audio.clip = radiusHit;
+			audio.Play();
 		}
 		else if (text == "armorWarning")
 		{
-			((Component) this).audio.clip = armorWarning;
-			((Component) this).audio.Play();
+			audio.clip = armorWarning;
+			audio.Play();
 		}
 		else if (text == "turretDestroyed")
 		{
-			((Component) this).audio.clip = turretDestroyed;
-			((Component) this).audio.Play();
+			audio.clip = turretDestroyed;
+			audio.Play();
 		}
 		else if (text == "nukeDeployed")
 		{
-			((Component) this).audio.clip = nukeDeployed;
-			((Component) this).audio.Play();
+			audio.clip = nukeDeployed;
+			audio.Play();
 		}
 		else if (text == "nukeEnabled")
 		{
-			((Component) this).audio.clip = nukeEnabled;
-			((Component) this).audio.Play();
+			audio.clip = nukeEnabled;
+			audio.Play();
 		}
 		else if (text == "wellDone")
 		{
-			((Component) this).audio.clip = wellDone;
-			((Component) this).audio.Play();
+			audio.clip = wellDone;
+			audio.Play();
 		}
 		else if (text == "armourRestored")
 		{
-			((Component) this).audio.clip = armourRestored;
-			((Component) this).audio.Play();
+			audio.clip = armourRestored;
+			audio.Play();
 		}
 		else
 		{
 			if (text == "bonusAnnounce")
 			{
-				((Component) this).audio.clip = bonusAnnounce;
-				((Component) this).audio.Play();
+				audio.clip = bonusAnnounce;
+				audio.Play();
 			}
 		}
 		// Cleared every frame so a request plays once; a request made after this runs in a frame

@@ -23,7 +23,7 @@ public class ProjectileAI : MonoBehaviour
 	/// </summary>
 	public void Update()
 	{
-		((Component) this).transform.rotation = Quaternion.LookRotation(((Component) this).rigidbody.velocity);
+		transform.rotation = Quaternion.LookRotation(rigidbody.velocity);
 	}
 	public void FixedUpdate()
 	{
@@ -35,7 +35,7 @@ public class ProjectileAI : MonoBehaviour
 		// OnCollisionEnter.
 		if (destroyMe)
 		{
-			UnityEngine.Object.Destroy((UnityEngine.Object) ((Component) this).gameObject);
+			UnityEngine.Object.Destroy(gameObject);
 		}
 		else
 		{
@@ -43,14 +43,14 @@ public class ProjectileAI : MonoBehaviour
 			{
 				// Half of each wind component is added every physics step, so drift accumulates
 				// over the flight.
-				windX = ((Component) this).rigidbody.velocity.x + GameState.xWind / 2;
-				velocityX = ((Component) this).rigidbody.velocity;
+				windX = rigidbody.velocity.x + GameState.xWind / 2;
+				velocityX = rigidbody.velocity;
 				velocityX.x = windX;
-				((Component) this).rigidbody.velocity = velocityX;
-				windZ = ((Component) this).rigidbody.velocity.z + GameState.zWind / 2;
-				velocityZ = ((Component) this).rigidbody.velocity;
+				rigidbody.velocity = velocityX;
+				windZ = rigidbody.velocity.z + GameState.zWind / 2;
+				velocityZ = rigidbody.velocity;
 				velocityZ.z = windZ;
-				((Component) this).rigidbody.velocity = velocityZ;
+				rigidbody.velocity = velocityZ;
 			}
 		}
 	}
@@ -71,25 +71,25 @@ public class ProjectileAI : MonoBehaviour
 		point = Boo.Lang.Runtime.RuntimeServices.GetProperty(contact, "point");
 		// Colliders whose name contains "cpuTurret", or is exactly "barrel" or "turret", get the
 		// enemy explosion; all others get land/sea.
-		if (Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_GreaterThan", Boo.Lang.Runtime.RuntimeServices.Invoke((object) Boo.Lang.Runtime.RuntimeServices.GetProperty(collision.collider, "name"), "IndexOf", new object[1] { "cpuTurret" }), -1)))
+		if (Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_GreaterThan", Boo.Lang.Runtime.RuntimeServices.Invoke(Boo.Lang.Runtime.RuntimeServices.GetProperty(collision.collider, "name"), "IndexOf", new object[1] { "cpuTurret" }), -1)))
 		{
-			UnityEngine.Object.Instantiate((UnityEngine.Object) explosionEnemyPrefab, (Vector3) point, (Quaternion) rotation);
+			UnityEngine.Object.Instantiate(explosionEnemyPrefab, (Vector3) point, (Quaternion) rotation);
 		}
 		else
 		{
 			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Boo.Lang.Runtime.RuntimeServices.GetProperty(collision.collider, "name"), "barrel"))
 			{
-				UnityEngine.Object.Instantiate((UnityEngine.Object) explosionEnemyPrefab, (Vector3) point, (Quaternion) rotation);
+				UnityEngine.Object.Instantiate(explosionEnemyPrefab, (Vector3) point, (Quaternion) rotation);
 			}
 			else
 			{
 				if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Boo.Lang.Runtime.RuntimeServices.GetProperty(collision.collider, "name"), "turret"))
 				{
-					UnityEngine.Object.Instantiate((UnityEngine.Object) explosionEnemyPrefab, (Vector3) point, (Quaternion) rotation);
+					UnityEngine.Object.Instantiate(explosionEnemyPrefab, (Vector3) point, (Quaternion) rotation);
 				}
 				else
 				{
-					UnityEngine.Object.Instantiate((UnityEngine.Object) explosionLandSeaPrefab, (Vector3) point, (Quaternion) rotation);
+					UnityEngine.Object.Instantiate(explosionLandSeaPrefab, (Vector3) point, (Quaternion) rotation);
 				}
 			}
 		}
@@ -97,10 +97,10 @@ public class ProjectileAI : MonoBehaviour
 		objChild = UnityEngine.GameObject.Find("Player/playerTurret/playerBarrel/shootFrom");
 		// If "Player" is found but its shootFrom path is not, the second SendMessage has no
 		// target.
-		if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(objParent, (object) null))
+		if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(objParent, null))
 		{
-			UnityScript.Lang.UnityRuntimeServices.Invoke((object) objParent, "SendMessage", new object[2] { "ExplosionPointPlayer", collision }, typeof(MonoBehaviour));
-			UnityScript.Lang.UnityRuntimeServices.Invoke((object) objChild, "SendMessage", new object[2] { "SetFireState", 1 }, typeof(MonoBehaviour));
+			UnityScript.Lang.UnityRuntimeServices.Invoke(objParent, "SendMessage", new object[2] { "ExplosionPointPlayer", collision }, typeof(MonoBehaviour));
+			UnityScript.Lang.UnityRuntimeServices.Invoke(objChild, "SendMessage", new object[2] { "SetFireState", 1 }, typeof(MonoBehaviour));
 		}
 		// Cleared even when no Player exists, so firing state in GameManager is still released.
 		GameManager.playerProjectileInFlight = false;

@@ -8,7 +8,7 @@ public class SetTextColour : MonoBehaviour
 
 	public virtual void Start()
 	{
-		((GUIText)((MonoBehaviour)this).guiText).material.color = this.Colour;
+		guiText.material.color = this.Colour;
 	}
 
 	public virtual void Main()

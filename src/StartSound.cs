@@ -9,7 +9,7 @@ public class StartSound : MonoBehaviour
 	/// </summary>
 	public void PlayNow()
 	{
-		((Component) this).audio.Play();
+		audio.Play();
 	}
 	public void Main()
 	{

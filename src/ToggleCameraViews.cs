@@ -18,8 +18,8 @@ public class ToggleCameraViews : MonoBehaviour
 	public void Start()
 	{
 		// Both children are looked up once; renaming them breaks every toggle.
-		cam1 = ((Component) this).transform.Find("PanoCamera");
-		cam2 = ((Component) this).transform.Find("turret/barrel/barrelCamera");
+		cam1 = transform.Find("PanoCamera");
+		cam2 = transform.Find("turret/barrel/barrelCamera");
 	}
 	public void Update()
 	{
@@ -39,12 +39,12 @@ public class ToggleCameraViews : MonoBehaviour
 				// Main view starts at 0.305 of screen height with height 0.9, so it overruns the
 				// top edge and is clipped there; the inset is 0.393 by 0.28 in the corner below
 				// it.
-				panoMainRect = new UnityEngine.Rect((float) 0, 0.305f, (float) 1, 0.9f);
+				panoMainRect = new UnityEngine.Rect(0, 0.305f, 1, 0.9f);
 				panoCamera = Boo.Lang.Runtime.RuntimeServices.GetProperty(cam1, "camera");
 				Boo.Lang.Runtime.RuntimeServices.SetProperty(panoCamera, "rect", panoMainRect);
 				// Writes the modified camera back through the dynamic property path.
 				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[1] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(cam1, "camera", panoCamera) });
-				barrelInsetRect = new UnityEngine.Rect((float) 0, (float) 0, 0.393f, 0.28f);
+				barrelInsetRect = new UnityEngine.Rect(0, 0, 0.393f, 0.28f);
 				barrelCamera = Boo.Lang.Runtime.RuntimeServices.GetProperty(cam2, "camera");
 				Boo.Lang.Runtime.RuntimeServices.SetProperty(barrelCamera, "rect", barrelInsetRect);
 				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[1] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(cam2, "camera", barrelCamera) });
@@ -53,11 +53,11 @@ public class ToggleCameraViews : MonoBehaviour
 			}
 			else
 			{
-				panoInsetRect = new UnityEngine.Rect((float) 0, (float) 0, 0.393f, 0.28f);
+				panoInsetRect = new UnityEngine.Rect(0, 0, 0.393f, 0.28f);
 				panoCameraSwapped = Boo.Lang.Runtime.RuntimeServices.GetProperty(cam1, "camera");
 				Boo.Lang.Runtime.RuntimeServices.SetProperty(panoCameraSwapped, "rect", panoInsetRect);
 				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[1] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(cam1, "camera", panoCameraSwapped) });
-				barrelMainRect = new UnityEngine.Rect((float) 0, 0.305f, (float) 1, 0.9f);
+				barrelMainRect = new UnityEngine.Rect(0, 0.305f, 1, 0.9f);
 				barrelCameraSwapped = Boo.Lang.Runtime.RuntimeServices.GetProperty(cam2, "camera");
 				Boo.Lang.Runtime.RuntimeServices.SetProperty(barrelCameraSwapped, "rect", barrelMainRect);
 				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[1] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(cam2, "camera", barrelCameraSwapped) });

@@ -9,18 +9,18 @@ public class TypingInName : MonoBehaviour
 		// Fills the field with the last name saved by BackButton.SendScore.
 		if (PlayerPrefs.GetString("Player's Name") != "")
 		{
-			((GUIText)((MonoBehaviour)this).guiText).text = PlayerPrefs.GetString("Player's Name");
+			guiText.text = PlayerPrefs.GetString("Player's Name");
 		}
 		else
 		{
-			((GUIText)((MonoBehaviour)this).guiText).text = "";
+			guiText.text = "";
 		}
 	}
 
 	public virtual void Update()
 	{
 		// The keys typed this frame: a backspace takes off the last character, a printable one is added.
-		GUIText field = ((MonoBehaviour)this).guiText;
+		GUIText field = guiText;
 		foreach (char c in Input.inputString)
 		{
 			if (c == '\b')
