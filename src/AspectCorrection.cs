@@ -18,14 +18,12 @@ public class AspectCorrection : UnityEngine.MonoBehaviour
 
 	public void RefreshAspect()
 	{
-		float num = 1 / UnityEngine.Camera.main.aspect;
+		float inverseAspect = 1 / UnityEngine.Camera.main.aspect;
 		UnityEngine.Vector3 localScale = transform.localScale;
-		float num2;
 		// x scale = y scale / aspect * texture width / texture height, so the sprite keeps its
 		// pixel ratio. With y 1, aspect 2 and a 200x100 texture, x is 1.
-		localScale.x = num2 = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Division", RuntimeServices.InvokeBinaryOperator("op_Multiply", transform.localScale.y * num, RuntimeServices.GetProperty(RuntimeServices.GetProperty(guiElement, "texture"), "width")), RuntimeServices.GetProperty(RuntimeServices.GetProperty(guiElement, "texture"), "height")));
-		UnityEngine.Vector3 vector;
-		transform.localScale = vector = localScale;
+		localScale.x = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Division", RuntimeServices.InvokeBinaryOperator("op_Multiply", transform.localScale.y * inverseAspect, RuntimeServices.GetProperty(RuntimeServices.GetProperty(guiElement, "texture"), "width")), RuntimeServices.GetProperty(RuntimeServices.GetProperty(guiElement, "texture"), "height")));
+		transform.localScale = localScale;
 		transform.position = transform.localPosition;
 	}
 

@@ -17,8 +17,7 @@ public class BarrelPitch_notwork : MonoBehaviour
 	public float minAngle = -15;
 	public float currentAngle = 0;
 	public BarrelPitch_notwork() {
-		var self = this;
-		self.___initializer();
+		___initializer();
 	}
 	public void Start()
 	{
@@ -26,19 +25,18 @@ public class BarrelPitch_notwork : MonoBehaviour
 	}
 	public void Update()
 	{
-		var self = this;
 		// PitchUp wins when both buttons are held.
 		if (UnityEngine.Input.GetButton("PitchUp"))
 		{
 			MonoBehaviour.print("up arrow key is held down");
-			self.PitchMe("up");
+			PitchMe("up");
 		}
 		else
 		{
 			if (UnityEngine.Input.GetButton("PitchDown"))
 			{
 				MonoBehaviour.print("down arrow key is held down");
-				self.PitchMe("down");
+				PitchMe("down");
 			}
 		}
 	}

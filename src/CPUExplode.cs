@@ -29,12 +29,10 @@ public class CPUExplode : MonoBehaviour
             // over the whole flight rather than being applied once.
             if (GameManager.gameWind != 0f) {
                 var v = rigidbody.velocity;
-                var xx = rigidbody.velocity.x + (GameState.xWind / 2);
-                v.x = xx;
+                v.x = rigidbody.velocity.x + (GameState.xWind / 2);
                 rigidbody.velocity = v;
                 v = rigidbody.velocity;
-                var zz = rigidbody.velocity.z + (GameState.zWind / 2);
-                v.z = zz;
+                v.z = rigidbody.velocity.z + (GameState.zWind / 2);
                 rigidbody.velocity = v;
             }
         }

@@ -21,8 +21,7 @@ public class CameraShake : MonoBehaviour
 	public int numberOfWobbles = 3;
 	public float tiltAmplifier = 1.8f;
 	public CameraShake() {
-		var self = this;
-		self.___initializer();
+		___initializer();
 	}
 	public void Update()
 	{

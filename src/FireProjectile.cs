@@ -16,8 +16,7 @@ public class FireProjectile : MonoBehaviour
 	private float maxMuzzleVelocity;
 	public Rigidbody projectile;
 	public FireProjectile() {
-		var self = this;
-		self.___initializer();
+		___initializer();
 	}
 	public void Start()
 	{
@@ -27,11 +26,10 @@ public class FireProjectile : MonoBehaviour
 	}
 	public void Update()
 	{
-		var self = this;
 		// playerFired blocks repeated launches until SetFireState(1) clears it.
 		if (UnityEngine.Input.GetButton("Fire") && !playerFired)
 		{
-			StartCoroutine_Auto(((IEnumerable)self.Fire()).GetEnumerator());
+			StartCoroutine_Auto(Fire().GetEnumerator());
 		}
 		// Velocity changes at 30, 1 or 10 units per second for fast, slow and normal; FastModifier
 		// takes precedence over SlowModifier.
@@ -44,7 +42,7 @@ public class FireProjectile : MonoBehaviour
 				if (muzzleVelocity < maxMuzzleVelocity)
 				{
 					muzzleVelocity = muzzleVelocity + 0.1f * 300 * UnityEngine.Time.deltaTime;
-					self.SetGUITextureDisplay(muzzleVelocity);
+					SetGUITextureDisplay(muzzleVelocity);
 				}
 			}
 			else
@@ -54,7 +52,7 @@ public class FireProjectile : MonoBehaviour
 					if (muzzleVelocity > 10f)
 					{
 						muzzleVelocity = muzzleVelocity - 0.1f * 300 * UnityEngine.Time.deltaTime;
-						self.SetGUITextureDisplay(muzzleVelocity);
+						SetGUITextureDisplay(muzzleVelocity);
 					}
 				}
 			}
@@ -68,7 +66,7 @@ public class FireProjectile : MonoBehaviour
 					if (muzzleVelocity < maxMuzzleVelocity)
 					{
 						muzzleVelocity = muzzleVelocity + 0.1f * 10 * UnityEngine.Time.deltaTime;
-						self.SetGUITextureDisplay(muzzleVelocity);
+						SetGUITextureDisplay(muzzleVelocity);
 					}
 				}
 				else
@@ -78,7 +76,7 @@ public class FireProjectile : MonoBehaviour
 						if (muzzleVelocity > 10f)
 						{
 							muzzleVelocity = muzzleVelocity - 0.1f * 10 * UnityEngine.Time.deltaTime;
-							self.SetGUITextureDisplay(muzzleVelocity);
+							SetGUITextureDisplay(muzzleVelocity);
 						}
 					}
 				}
@@ -90,7 +88,7 @@ public class FireProjectile : MonoBehaviour
 					if (muzzleVelocity < maxMuzzleVelocity)
 					{
 						muzzleVelocity = muzzleVelocity + 0.1f * 100 * UnityEngine.Time.deltaTime;
-						self.SetGUITextureDisplay(muzzleVelocity);
+						SetGUITextureDisplay(muzzleVelocity);
 					}
 				}
 				else
@@ -100,7 +98,7 @@ public class FireProjectile : MonoBehaviour
 						if (muzzleVelocity > 10f)
 						{
 							muzzleVelocity = muzzleVelocity - 0.1f * 100 * UnityEngine.Time.deltaTime;
-							self.SetGUITextureDisplay(muzzleVelocity);
+							SetGUITextureDisplay(muzzleVelocity);
 						}
 					}
 				}

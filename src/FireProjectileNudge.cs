@@ -134,7 +134,6 @@ public class FireProjectileNudge : MonoBehaviour
     
     public IEnumerator PlayNukeAudio(object delay)
     {
-        object delayExit = delay;
         if ((GameManager.nukeEnabled == true)) {
             if ((GameManager.nukeFireSound != null)) {
                 AudioSource.PlayClipAtPoint(GameManager.nukeFireSound, transform.position);
@@ -142,7 +141,7 @@ public class FireProjectileNudge : MonoBehaviour
         }
         // A null delay waits zero seconds; the wait does not hold up Fire, which was started
         // separately.
-        yield return new WaitForSeconds(RuntimeServices.UnboxSingle((RuntimeServices.EqualityOperator(delay, null)) ? 0 : delayExit));
+        yield return new WaitForSeconds(RuntimeServices.UnboxSingle((RuntimeServices.EqualityOperator(delay, null)) ? 0 : delay));
     }
     
     public void Main()

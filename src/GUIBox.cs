@@ -80,9 +80,8 @@ public class GUIBox : MonoBehaviour
 		if (timerToGrown >= growTime && !grown && instantiateContent)
 		{
 			object content = UnityEngine.Object.Instantiate(contentPrefab, this.transform.position, this.transform.rotation);
-			UnityEngine.Transform transform = this.transform;
 			object transform2 = RuntimeServices.GetProperty(content, "transform");
-			RuntimeServices.SetProperty(transform2, "parent", transform);
+			RuntimeServices.SetProperty(transform2, "parent", this.transform);
 			UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1] { new UnityRuntimeServices.MemberValueTypeChange(content, "transform", transform2) });
 			UnityEngine.Vector3 vector = new UnityEngine.Vector3(width / 2f, height * -1 / 2, 0f);
 			object transform3 = RuntimeServices.GetProperty(content, "transform");
@@ -134,21 +133,15 @@ public class GUIBox : MonoBehaviour
 			if (useCenter)
 			{
 				// The center is one unit smaller than the box on each axis and sits in its middle.
-				float num = width - 1;
-				UnityEngine.Vector3 localScale = center.transform.localScale;
-				float num2;
-				localScale.x = num2 = num;
-				UnityEngine.Vector3 vector;
-				center.transform.localScale = vector = localScale;
+				UnityEngine.Vector3 centerScale = center.transform.localScale;
+				centerScale.x = width - 1;
+				center.transform.localScale = centerScale;
 			}
 			if (useCenter)
 			{
-				float num3 = height - 1;
-				UnityEngine.Vector3 localScale2 = center.transform.localScale;
-				float num4;
-				localScale2.y = num4 = num3;
-				UnityEngine.Vector3 vector2;
-				center.transform.localScale = vector2 = localScale2;
+				UnityEngine.Vector3 centerScale = center.transform.localScale;
+				centerScale.y = height - 1;
+				center.transform.localScale = centerScale;
 			}
 			topLeft.transform.localPosition = UnityEngine.Vector3.zero;
 			topRight.transform.localPosition = new UnityEngine.Vector3(width, 0f, 0f);
@@ -157,33 +150,21 @@ public class GUIBox : MonoBehaviour
 			top.transform.localPosition = new UnityEngine.Vector3(width / 2f, 0f, 0f);
 			// Edges are width - 1 long and centred between the corners at 0 and width, so width 6
 			// covers x 0.5 to 5.5. Targets below 1 give negative scales.
-			float num5 = width - 1;
-			UnityEngine.Vector3 localScale3 = top.transform.localScale;
-			float num6;
-			localScale3.x = num6 = num5;
-			UnityEngine.Vector3 vector3;
-			top.transform.localScale = vector3 = localScale3;
+			UnityEngine.Vector3 topScale = top.transform.localScale;
+			topScale.x = width - 1;
+			top.transform.localScale = topScale;
 			bottom.transform.localPosition = new UnityEngine.Vector3(width / 2f, height * -1, 0f);
-			float num7 = width - 1;
-			UnityEngine.Vector3 localScale4 = bottom.transform.localScale;
-			float num8;
-			localScale4.x = num8 = num7;
-			UnityEngine.Vector3 vector4;
-			bottom.transform.localScale = vector4 = localScale4;
+			UnityEngine.Vector3 bottomScale = bottom.transform.localScale;
+			bottomScale.x = width - 1;
+			bottom.transform.localScale = bottomScale;
 			left.transform.localPosition = new UnityEngine.Vector3(0f, height * -1 / 2, 0f);
-			float num9 = height - 1;
-			UnityEngine.Vector3 localScale5 = left.transform.localScale;
-			float num10;
-			localScale5.y = num10 = num9;
-			UnityEngine.Vector3 vector5;
-			left.transform.localScale = vector5 = localScale5;
+			UnityEngine.Vector3 leftScale = left.transform.localScale;
+			leftScale.y = height - 1;
+			left.transform.localScale = leftScale;
 			right.transform.localPosition = new UnityEngine.Vector3(width, height * -1 / 2, 0f);
-			float num11 = height - 1;
-			UnityEngine.Vector3 localScale6 = right.transform.localScale;
-			float num12;
-			localScale6.y = num12 = num11;
-			UnityEngine.Vector3 vector6;
-			right.transform.localScale = vector6 = localScale6;
+			UnityEngine.Vector3 rightScale = right.transform.localScale;
+			rightScale.y = height - 1;
+			right.transform.localScale = rightScale;
 		}
 	}
 

@@ -257,11 +257,11 @@ public class GameManager : UnityEngine.MonoBehaviour {
 				// Random.Range with ints excludes the upper bound, so the value is 0 to 11 and
 				// always matches a case below.
 				System.Int32 TheLotteryNumber = UnityEngine.Random.Range(0, 12);
-				bool NotDone = false;
+				bool Done = false;
 				PickMeAnUnplayedRandomLevel(TheLotteryNumber);
 				// Redraws until the level differs from the last one played, then records it; with
 				// six levels this ends quickly.
-				while( !NotDone )
+				while( !Done )
 				{
 					if ( (whichLevel==whichLevelHaveIPlayed) )
 					{
@@ -270,7 +270,7 @@ public class GameManager : UnityEngine.MonoBehaviour {
 					}
 					else
 					{
-						NotDone = true;
+						Done = true;
 						whichLevelHaveIPlayed = whichLevel;
 					}
 				}
@@ -286,28 +286,27 @@ public class GameManager : UnityEngine.MonoBehaviour {
 	/// </summary>
 	public virtual void GrabUserSelectedLevel(System.Object lvl)
 	{
-		System.Object __switchValue0 = lvl;
-		if ( RuntimeServices.EqualityOperator(__switchValue0, 1) )
+		if ( RuntimeServices.EqualityOperator(lvl, 1) )
 		{
 			whichLevel = "AlpineLevel";
 		}
-		else if (RuntimeServices.EqualityOperator(__switchValue0, 2))
+		else if (RuntimeServices.EqualityOperator(lvl, 2))
 		{
 			whichLevel = "SnowLevel";
 		}
-		else if (RuntimeServices.EqualityOperator(__switchValue0, 3))
+		else if (RuntimeServices.EqualityOperator(lvl, 3))
 		{
 			whichLevel = "CanyonLevel";
 		}
-		else if (RuntimeServices.EqualityOperator(__switchValue0, 4))
+		else if (RuntimeServices.EqualityOperator(lvl, 4))
 		{
 			whichLevel = "FaultlineLevel";
 		}
-		else if (RuntimeServices.EqualityOperator(__switchValue0, 5))
+		else if (RuntimeServices.EqualityOperator(lvl, 5))
 		{
 			whichLevel = "LavaLevel";
 		}
-		else if (RuntimeServices.EqualityOperator(__switchValue0, 6))
+		else if (RuntimeServices.EqualityOperator(lvl, 6))
 		{
 			whichLevel = "MoonLevel";
 		}
@@ -318,18 +317,17 @@ public class GameManager : UnityEngine.MonoBehaviour {
 		// A difficulty other than the three below still counts the kill but adds no points and
 		// skips the display refresh.
 		playerScore+=1;
-		string __switchValue1 = gameDifficulty;
-		if ( __switchValue1=="beginner" )
+		if ( gameDifficulty=="beginner" )
 		{
 			gameScore+=500;
 			DisplayScore();
 		}
-		else if ( __switchValue1=="advance" )
+		else if ( gameDifficulty=="advance" )
 		{
 			gameScore+=1000;
 			DisplayScore();
 		}
-		else if ( __switchValue1=="expert" )
+		else if ( gameDifficulty=="expert" )
 		{
 			gameScore+=1500;
 			DisplayScore();
@@ -404,18 +402,17 @@ public class GameManager : UnityEngine.MonoBehaviour {
 		scoreTimeLasted = (int)Mathf.Round(RuntimeServices.UnboxSingle(realTime));
 		if ( youWon )
 		{
-			string __switchValue2 = gameDifficulty;
-			if ( __switchValue2=="beginner" )
+			if ( gameDifficulty=="beginner" )
 			{
 				scoreFinalScore+=5000;
 				scoreLastStanding = 5000;
 			}
-			else if ( __switchValue2=="advance" )
+			else if ( gameDifficulty=="advance" )
 			{
 				scoreFinalScore+=7500;
 				scoreLastStanding = 7500;
 			}
-			else if ( __switchValue2=="expert" )
+			else if ( gameDifficulty=="expert" )
 			{
 				scoreFinalScore+=10000;
 				scoreLastStanding = 10000;
@@ -542,52 +539,51 @@ public class GameManager : UnityEngine.MonoBehaviour {
 
 	public virtual void PickMeAnUnplayedRandomLevel(System.Object num)
 	{
-		System.Object __switchValue3 = num;
-		if ( RuntimeServices.EqualityOperator(__switchValue3, 0) )
+		if ( RuntimeServices.EqualityOperator(num, 0) )
 		{
 			whichLevel = "AlpineLevel";
 		}
-		else if (RuntimeServices.EqualityOperator(__switchValue3, 11))
+		else if (RuntimeServices.EqualityOperator(num, 11))
 		{
 			whichLevel = "AlpineLevel";
 		}
-		else if (RuntimeServices.EqualityOperator(__switchValue3, 1))
+		else if (RuntimeServices.EqualityOperator(num, 1))
 		{
 			whichLevel = "CanyonLevel";
 		}
-		else if (RuntimeServices.EqualityOperator(__switchValue3, 10))
+		else if (RuntimeServices.EqualityOperator(num, 10))
 		{
 			whichLevel = "CanyonLevel";
 		}
-		else if (RuntimeServices.EqualityOperator(__switchValue3, 2))
+		else if (RuntimeServices.EqualityOperator(num, 2))
 		{
 			whichLevel = "FaultlineLevel";
 		}
-		else if (RuntimeServices.EqualityOperator(__switchValue3, 9))
+		else if (RuntimeServices.EqualityOperator(num, 9))
 		{
 			whichLevel = "FaultlineLevel";
 		}
-		else if (RuntimeServices.EqualityOperator(__switchValue3, 3))
+		else if (RuntimeServices.EqualityOperator(num, 3))
 		{
 			whichLevel = "MoonLevel";
 		}
-		else if (RuntimeServices.EqualityOperator(__switchValue3, 8))
+		else if (RuntimeServices.EqualityOperator(num, 8))
 		{
 			whichLevel = "MoonLevel";
 		}
-		else if (RuntimeServices.EqualityOperator(__switchValue3, 4))
+		else if (RuntimeServices.EqualityOperator(num, 4))
 		{
 			whichLevel = "SnowLevel";
 		}
-		else if (RuntimeServices.EqualityOperator(__switchValue3, 7))
+		else if (RuntimeServices.EqualityOperator(num, 7))
 		{
 			whichLevel = "SnowLevel";
 		}
-		else if (RuntimeServices.EqualityOperator(__switchValue3, 5))
+		else if (RuntimeServices.EqualityOperator(num, 5))
 		{
 			whichLevel = "LavaLevel";
 		}
-		else if (RuntimeServices.EqualityOperator(__switchValue3, 6))
+		else if (RuntimeServices.EqualityOperator(num, 6))
 		{
 			whichLevel = "LavaLevel";
 		}
@@ -619,16 +615,15 @@ public class GameManager : UnityEngine.MonoBehaviour {
 		// Any state other than "on" switches the icon off; an unknown bunker name changes nothing.
 		if ( RuntimeServices.EqualityOperator(state, "on") )
 		{
-			System.Object __switchValue4 = bunker;
-			if ( RuntimeServices.EqualityOperator(__switchValue4, "health") )
+			if ( RuntimeServices.EqualityOperator(bunker, "health") )
 			{
 				SetIconFrame(bonusHealth, 1);
 			}
-			else if (RuntimeServices.EqualityOperator(__switchValue4, "nuke"))
+			else if (RuntimeServices.EqualityOperator(bunker, "nuke"))
 			{
 				SetIconFrame(bonusNuke, 1);
 			}
-			else if (RuntimeServices.EqualityOperator(__switchValue4, "radar"))
+			else if (RuntimeServices.EqualityOperator(bunker, "radar"))
 			{
 				SetIconFrame(bonusRadar, 1);
 			}
@@ -636,16 +631,15 @@ public class GameManager : UnityEngine.MonoBehaviour {
 		}
 		else
 		{
-			System.Object __switchValue5 = bunker;
-			if ( RuntimeServices.EqualityOperator(__switchValue5, "health") )
+			if ( RuntimeServices.EqualityOperator(bunker, "health") )
 			{
 				SetIconFrame(bonusHealth, 0);
 			}
-			else if (RuntimeServices.EqualityOperator(__switchValue5, "nuke"))
+			else if (RuntimeServices.EqualityOperator(bunker, "nuke"))
 			{
 				SetIconFrame(bonusNuke, 0);
 			}
-			else if (RuntimeServices.EqualityOperator(__switchValue5, "radar"))
+			else if (RuntimeServices.EqualityOperator(bunker, "radar"))
 			{
 				SetIconFrame(bonusRadar, 0);
 			}
@@ -668,27 +662,26 @@ public class GameManager : UnityEngine.MonoBehaviour {
 
 	public virtual System.Int32 ReturnLevelNumber(System.Object str)
 	{
-		System.Object __switchValue6 = str;
-		System.Int32 __result148__ = default(System.Int32);
+		System.Int32 result = default(System.Int32);
 		// Unknown difficulty names return 0.
-		if ( RuntimeServices.EqualityOperator(__switchValue6, "beginner") )
+		if ( RuntimeServices.EqualityOperator(str, "beginner") )
 		{
-			__result148__ = 1;
+			result = 1;
 		}
-		else if (RuntimeServices.EqualityOperator(__switchValue6, "advance"))
+		else if (RuntimeServices.EqualityOperator(str, "advance"))
 		{
-			__result148__ = 2;
+			result = 2;
 		}
-		else if (RuntimeServices.EqualityOperator(__switchValue6, "expert"))
+		else if (RuntimeServices.EqualityOperator(str, "expert"))
 		{
-			__result148__ = 3;
+			result = 3;
 		}
-		else if (RuntimeServices.EqualityOperator(__switchValue6, "uberhell"))
+		else if (RuntimeServices.EqualityOperator(str, "uberhell"))
 		{
-			__result148__ = 4;
+			result = 4;
 		}
 		
-		return __result148__;
+		return result;
 	}
 	
 	public virtual void PlayGameAudio()

@@ -15,8 +15,7 @@ public class ProjectileAI : MonoBehaviour
 	public Transform explosionEnemyPrefab;
 	public Transform explosionLandSeaPrefab;
 	public ProjectileAI() {
-		var self = this;
-		self.___initializer();
+		___initializer();
 	}
 	/// <summary>
 	/// LookRotation of a zero velocity yields identity.
@@ -27,9 +26,7 @@ public class ProjectileAI : MonoBehaviour
 	}
 	public void FixedUpdate()
 	{
-		float windX;
 		Vector3 velocityX;
-		float windZ;
 		Vector3 velocityZ;
 		// Destruction waits for the physics step after the collision rather than happening inside
 		// OnCollisionEnter.
@@ -43,13 +40,11 @@ public class ProjectileAI : MonoBehaviour
 			{
 				// Half of each wind component is added every physics step, so drift accumulates
 				// over the flight.
-				windX = rigidbody.velocity.x + GameState.xWind / 2;
 				velocityX = rigidbody.velocity;
-				velocityX.x = windX;
+				velocityX.x = rigidbody.velocity.x + GameState.xWind / 2;
 				rigidbody.velocity = velocityX;
-				windZ = rigidbody.velocity.z + GameState.zWind / 2;
 				velocityZ = rigidbody.velocity;
-				velocityZ.z = windZ;
+				velocityZ.z = rigidbody.velocity.z + GameState.zWind / 2;
 				rigidbody.velocity = velocityZ;
 			}
 		}

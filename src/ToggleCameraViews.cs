@@ -12,8 +12,7 @@ public class ToggleCameraViews : MonoBehaviour
 	private object cam1;
 	private object cam2;
 	public ToggleCameraViews() {
-		var self = this;
-		self.___initializer();
+		___initializer();
 	}
 	public void Start()
 	{

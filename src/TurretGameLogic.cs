@@ -238,20 +238,20 @@ public class TurretGameLogic : MonoBehaviour
             // Unlike turret hits, bunker and bomber bonuses add time unconditionally, so timeLeft
             // can exceed origTime.
             GameManager.timeLeft = RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 30);
-            string difficulty1 = GameManager.gameDifficulty;
+            string difficulty = GameManager.gameDifficulty;
             // An unrecognised difficulty string adds no score and skips DisplayScore, but time and
             // armour changes above still apply.
-            if (difficulty1 == "beginner")
+            if (difficulty == "beginner")
             {
                 GameManager.gameScore = GameManager.gameScore + 200;
                 GameManager.instance.DisplayScore();
             }
-            else if (difficulty1 == "advance")
+            else if (difficulty == "advance")
             {
                 GameManager.gameScore = GameManager.gameScore + 400;
                 GameManager.instance.DisplayScore();
             }
-            else if (difficulty1 == "expert") {
+            else if (difficulty == "expert") {
                 GameManager.gameScore = GameManager.gameScore + 600;
                 GameManager.instance.DisplayScore();
             }
@@ -264,18 +264,18 @@ public class TurretGameLogic : MonoBehaviour
             // Arms the nuke; it is cleared through DoneWithNuke when a later shot lands with no
             // turret or player in blast radius.
             GameManager.nukeEnabled = true;
-            string difficulty2 = GameManager.gameDifficulty;
-            if (difficulty2 == "beginner")
+            string difficulty = GameManager.gameDifficulty;
+            if (difficulty == "beginner")
             {
                 GameManager.gameScore = GameManager.gameScore + 200;
                 GameManager.instance.DisplayScore();
             }
-            else if (difficulty2 == "advance")
+            else if (difficulty == "advance")
             {
                 GameManager.gameScore = GameManager.gameScore + 400;
                 GameManager.instance.DisplayScore();
             }
-            else if (difficulty2 == "expert") {
+            else if (difficulty == "expert") {
                 GameManager.gameScore = GameManager.gameScore + 600;
                 GameManager.instance.DisplayScore();
             }
@@ -284,18 +284,18 @@ public class TurretGameLogic : MonoBehaviour
         }
         else if ((collision.collider.name.IndexOf("bonusBunker") > -1) || (collision.collider.name.IndexOf("dish") > -1)) {
             GameManager.timeLeft = RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 40);
-            string difficulty3 = GameManager.gameDifficulty;
-            if (difficulty3 == "beginner")
+            string difficulty = GameManager.gameDifficulty;
+            if (difficulty == "beginner")
             {
                 GameManager.gameScore = GameManager.gameScore + 3000;
                 GameManager.instance.DisplayScore();
             }
-            else if (difficulty3 == "advance")
+            else if (difficulty == "advance")
             {
                 GameManager.gameScore = GameManager.gameScore + 5000;
                 GameManager.instance.DisplayScore();
             }
-            else if (difficulty3 == "expert") {
+            else if (difficulty == "expert") {
                 GameManager.gameScore = GameManager.gameScore + 7000;
                 GameManager.instance.DisplayScore();
             }
@@ -303,18 +303,18 @@ public class TurretGameLogic : MonoBehaviour
         }
         else if ((collision.collider.name.IndexOf("bomber") > -1)) {
             GameManager.timeLeft = RuntimeServices.InvokeBinaryOperator("op_Addition", GameManager.timeLeft, 40);
-            string difficulty4 = GameManager.gameDifficulty;
-            if (difficulty4 == "beginner")
+            string difficulty = GameManager.gameDifficulty;
+            if (difficulty == "beginner")
             {
                 GameManager.gameScore = GameManager.gameScore + 2000;
                 GameManager.instance.DisplayScore();
             }
-            else if (difficulty4 == "advance")
+            else if (difficulty == "advance")
             {
                 GameManager.gameScore = GameManager.gameScore + 4000;
                 GameManager.instance.DisplayScore();
             }
-            else if (difficulty4 == "expert") {
+            else if (difficulty == "expert") {
                 GameManager.gameScore = GameManager.gameScore + 6000;
                 GameManager.instance.DisplayScore();
             }
