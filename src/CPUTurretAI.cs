@@ -74,7 +74,7 @@ public class CPUTurretAI : MonoBehaviour
         float push = 0;
         if (RuntimeServices.UnboxSingle(wind) != 0f) {
             // The shells gain half the wind every physics step, 50 steps a second.
-            push = Vector3.Dot(new Vector3(GameState.xWind, 0, GameState.zWind) * (0.5f / Time.frameLength), flat.normalized);
+            push = Vector3.Dot(new Vector3(GameState.xWind, 0, GameState.zWind) * (0.5f / Time.fixedDeltaTime), flat.normalized);
         }
         float sine = Mathf.Sin(elevation);
         float speed = Mathf.Sqrt(flat.magnitude / Mathf.Max(0.01f, Mathf.Sin(2 * elevation) / g + 2 * push * sine * sine / (g * g)));

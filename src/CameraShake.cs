@@ -48,7 +48,7 @@ public class CameraShake : MonoBehaviour
 			transform.eulerAngles = eulerAngles;
 			// Each completed cycle restarts the bob phase and multiplies amplitude by
 			// distanceDecrease: 0.8, then 0.4, then 0.2.
-			if (wobblePhase > 3.14159274f * 2f)
+			if (wobblePhase > UnityEngine.Mathf.PI * 2f)
 			{
 				hitTime = UnityEngine.Time.time;
 				wobbleDistance *= distanceDecrease;

@@ -101,13 +101,13 @@ namespace UnityEngine
 				script.started = true;
 				Message(script, "Start", null);
 			}
-			for (fixedTime += Time.deltaTime; fixedTime >= Time.frameLength - 1e-6; fixedTime -= Time.frameLength)
+			for (fixedTime += Time.deltaTime; fixedTime >= Time.fixedDeltaTime - 1e-6; fixedTime -= Time.fixedDeltaTime)
 			{
 				foreach (MonoBehaviour script in Scripts().Where(s => s.started && s.enabled))
 				{
 					Message(script, "FixedUpdate", null);
 				}
-				Physics.Step(Time.frameLength);
+				Physics.Step(Time.fixedDeltaTime);
 			}
 			foreach (MonoBehaviour script in Scripts().Where(s => s.started && s.enabled))
 			{

@@ -9,12 +9,12 @@ namespace UnityEngine
 {
 	public static class Time
 	{
-		/// <summary>Every frame lasts 0.02 s of game time, scaled by timeScale.</summary>
-		public const float frameLength = 0.02f;
+		/// <summary>The physics step, 0.02 s; every frame lasts one step of game time, scaled by timeScale.</summary>
+		public const float fixedDeltaTime = 0.02f;
 
 		public static float timeScale = 1;
 
-		public static float deltaTime => frameLength * timeScale;
+		public static float deltaTime => fixedDeltaTime * timeScale;
 
 		public static float time => (float)EngineHost.time;
 	}
