@@ -9,16 +9,16 @@ using UnityEngine;
 public class ToggleCameraViews : MonoBehaviour
 {
 	private bool toggleView = false;
-	private object cam1;
-	private object cam2;
+	private object panoCam;
+	private object barrelCam;
 	public ToggleCameraViews() {
 		___initializer();
 	}
 	public void Start()
 	{
 		// Both children are looked up once; renaming them breaks every toggle.
-		cam1 = transform.Find("PanoCamera");
-		cam2 = transform.Find("turret/barrel/barrelCamera");
+		panoCam = transform.Find("PanoCamera");
+		barrelCam = transform.Find("turret/barrel/barrelCamera");
 	}
 	public void Update()
 	{
@@ -39,27 +39,27 @@ public class ToggleCameraViews : MonoBehaviour
 				// top edge and is clipped there; the inset is 0.393 by 0.28 in the corner below
 				// it.
 				panoMainRect = new UnityEngine.Rect(0, 0.305f, 1, 0.9f);
-				panoCamera = Boo.Lang.Runtime.RuntimeServices.GetProperty(cam1, "camera");
+				panoCamera = Boo.Lang.Runtime.RuntimeServices.GetProperty(panoCam, "camera");
 				Boo.Lang.Runtime.RuntimeServices.SetProperty(panoCamera, "rect", panoMainRect);
 				// Writes the modified camera back through the dynamic property path.
-				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[1] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(cam1, "camera", panoCamera) });
+				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[1] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(panoCam, "camera", panoCamera) });
 				barrelInsetRect = new UnityEngine.Rect(0, 0, 0.393f, 0.28f);
-				barrelCamera = Boo.Lang.Runtime.RuntimeServices.GetProperty(cam2, "camera");
+				barrelCamera = Boo.Lang.Runtime.RuntimeServices.GetProperty(barrelCam, "camera");
 				Boo.Lang.Runtime.RuntimeServices.SetProperty(barrelCamera, "rect", barrelInsetRect);
-				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[1] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(cam2, "camera", barrelCamera) });
+				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[1] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(barrelCam, "camera", barrelCamera) });
 				// The flag tracks which camera is main; the first release makes pano main.
 				toggleView = true;
 			}
 			else
 			{
 				panoInsetRect = new UnityEngine.Rect(0, 0, 0.393f, 0.28f);
-				panoCameraSwapped = Boo.Lang.Runtime.RuntimeServices.GetProperty(cam1, "camera");
+				panoCameraSwapped = Boo.Lang.Runtime.RuntimeServices.GetProperty(panoCam, "camera");
 				Boo.Lang.Runtime.RuntimeServices.SetProperty(panoCameraSwapped, "rect", panoInsetRect);
-				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[1] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(cam1, "camera", panoCameraSwapped) });
+				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[1] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(panoCam, "camera", panoCameraSwapped) });
 				barrelMainRect = new UnityEngine.Rect(0, 0.305f, 1, 0.9f);
-				barrelCameraSwapped = Boo.Lang.Runtime.RuntimeServices.GetProperty(cam2, "camera");
+				barrelCameraSwapped = Boo.Lang.Runtime.RuntimeServices.GetProperty(barrelCam, "camera");
 				Boo.Lang.Runtime.RuntimeServices.SetProperty(barrelCameraSwapped, "rect", barrelMainRect);
-				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[1] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(cam2, "camera", barrelCameraSwapped) });
+				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[1] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(barrelCam, "camera", barrelCameraSwapped) });
 				toggleView = false;
 			}
 		}
